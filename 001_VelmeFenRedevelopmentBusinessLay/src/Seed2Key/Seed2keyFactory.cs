@@ -1,0 +1,33 @@
+using System;
+using System.Reflection;
+
+namespace VelmeFen.Redevelopment.BusinessLayer.Seed2Key
+{
+    public class Seed2keyFactory : ISeed2KeyFactory
+    {
+        /// <summary>
+        /// Loads the assembly at dllPath and creates NamespaceName.ClassName through its public
+        /// parameterless constructor. An unknown type name leaves t null and CreateInstance throws,
+        /// and a type that does not implement ISeed2Key fails the cast.
+        /// </summary>
+        public ISeed2Key Create(string ClassName, string NamespaceName, string dllPath)
+        {
+            Assembly assembly = Assembly.LoadFrom(dllPath);    // 加载dll  
+            string typeName = string.Format("{0}.{1}", NamespaceName, ClassName);       //命名空间.类型名
+            Type t = assembly.GetType(typeName);
+            ISeed2Key iHelper = (ISeed2Key)Activator.CreateInstance(t);            // 创建类型实例  注意要转换到接口
+            return iHelper;
+        }
+
+        public ISeed2Key Create(string ClassName, string dllPath)
+        {
+            Assembly assembly = Assembly.LoadFrom(dllPath);    // 加载dll 
+            // Namespace and class share one name here, so ClassName "Abc" looks up the type
+            // "Abc.Abc".
+            string typeName = string.Format("{0}.{1}", ClassName, ClassName);       //命名空间.类型名
+            Type t = assembly.GetType(typeName);
+            ISeed2Key iHelper = (ISeed2Key)Activator.CreateInstance(t);            // 创建类型实例  注意要转换到接口
+            return iHelper;
+        }
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+
+namespace ZENLELIX.Model
+{
+	[Serializable]
+    public class selledexprofessional
+	{
+        public selledexprofessional()
+		{}
+        #region Model
+		/// <summary>
+		/// Binary serialization of this [Serializable] class keys on these field names; renaming
+		/// one breaks saved data.
+		/// </summary>
+		private long _id;
+		private int? _ssid;
+        private string _batch;
+        private int? _number;
+		/// <summary>
+		/// productionTime is nullable, so an unknown production time stays null, not
+		/// DateTime.MinValue.
+		/// </summary>
+		private DateTime? _productiontime;
+		private string _firmwareversion;
+		public long id
+		{
+			set{ _id=value;}
+			get{return _id;}
+		}
+		public int? ssid
+		{
+			set{ _ssid=value;}
+			get{return _ssid;}
+		}
+        public string batch
+        {
+            set { _batch = value; }
+            get { return _batch; }
+        }
+        public int? number
+        {
+            set { _number = value; }
+            get { return _number; }
+        }
+		public DateTime? productionTime
+		{
+			set{ _productiontime=value;}
+			get{return _productiontime;}
+		}
+		public string firmwareversion
+		{
+			set{ _firmwareversion=value;}
+			get{return _firmwareversion;}
+		}
+		#endregion Model
+
+	}
+}
