@@ -129,6 +129,14 @@ namespace DiagEncrypt
     }
     public class DiagXMLEncrypt : IDiagnosisXMLEncrypt
     {
+        /// <summary>
+        /// Maps the AES-256 name of XML encryption, which Mono's CryptoConfig lacks, so that decryption finds its algorithm.
+        /// </summary>
+        static DiagXMLEncrypt()
+        {
+            CryptoConfig.AddAlgorithm(typeof(RijndaelManaged), EncryptedXml.XmlEncAES256Url);
+        }
+
         public XDocument Encrypt(string publickey, XDocument xml, string key)
         {
             XmlDocument doc = xml.ToXmlDocument();

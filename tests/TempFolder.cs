@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using Xunit;
+
+// Readers resolve DiagSetting.xml and other fixed names against the current directory: no two tests run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+// DiagGuid compares an assembly's GuidAttribute with guid.txt; this assembly carries one.
+[assembly: Guid("6f1c2a0e-3d4b-4c5a-9e8f-112233445566")]
+
+namespace Diagnosis.Tests
+{
+    /// <summary>
+    /// A fresh folder that is the current directory while the test runs.
+    /// </summary>
+    public sealed class TempFolder : IDisposable
+    {
+        readonly string previous = Directory.GetCurrentDirectory();
+        public string Path { get; } = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "diag-" + Guid.NewGuid().ToString("N"));
+
+        public TempFolder()
+        {
+            Directory.CreateDirectory(Path);
+            Directory.SetCurrentDirectory(Path);
+        }
+
+        public string File(string name, string text)
+        {
+            string full = System.IO.Path.Combine(Path, name);
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(full));
+            System.IO.File.WriteAllText(full, text);
+            return full;
+        }
+
+        public void Dispose()
+        {
+            Directory.SetCurrentDirectory(previous);
+            Directory.Delete(Path, true);
+        }
+    }
+}
