@@ -10,12 +10,12 @@ namespace VelmeFen.Redevelopment.BusinessLayer
         /// ECUName, not the file name, selects the type: "ECUName.ECUName" must exist in dllPath,
         /// or CreateInstance or the cast throws.
         /// </summary>
-        public IECU CreateECU(string ECUName, string dllPath)
+        public IECU_General CreateECU(string ECUName, string dllPath)
         {
             Assembly ass = Assembly.LoadFrom(dllPath);
             string dllName = string.Format("{0}.{0}", ECUName);
             Type type = ass.GetType(dllName);
-            IECU ecu = (IECU)Activator.CreateInstance(type);
+            IECU_General ecu = (IECU_General)Activator.CreateInstance(type);
             return ecu;
         }
 
@@ -83,6 +83,60 @@ namespace VelmeFen.Redevelopment.BusinessLayer
         {
             Assembly ass = Assembly.LoadFrom("StandardECU_J1939.dll");
             string dllName = string.Format("{0}.{0}", "StandardECU_J1939");
+            Type type = ass.GetType(dllName);
+            IECU_J1939 ecu = (IECU_J1939)Activator.CreateInstance(type);
+            return ecu;
+        }
+
+        public IECU_14229 CreateUserDefineECU_14229()
+        {
+            Assembly ass = Assembly.LoadFrom("UserDefineECU_14229.dll");
+            string dllName = string.Format("{0}.{0}", "UserDefineECU_14229");
+            Type type = ass.GetType(dllName);
+            IECU_14229 ecu = (IECU_14229)Activator.CreateInstance(type);
+            return ecu;
+        }
+
+        public IECU_14230 CreateUserDefineECU_14230()
+        {
+            Assembly ass = Assembly.LoadFrom("UserDefineECU_14230.dll");
+            string dllName = string.Format("{0}.{0}", "UserDefineECU_14230");
+            Type type = ass.GetType(dllName);
+            IECU_14230 ecu = (IECU_14230)Activator.CreateInstance(type);
+            return ecu;
+        }
+
+        public IECU_15031 CreateUserDefineECU_15031()
+        {
+            Assembly ass = Assembly.LoadFrom("UserDefineECU_15031.dll");
+            string dllName = string.Format("{0}.{0}", "UserDefineECU_15031");
+            Type type = ass.GetType(dllName);
+            IECU_15031 ecu = (IECU_15031)Activator.CreateInstance(type);
+            return ecu;
+        }
+
+        public IECU_CCP CreateUserDefineECU_CCP()
+        {
+            Assembly ass = Assembly.LoadFrom("UserDefineECU_CCP.dll");
+            string dllName = string.Format("{0}.{0}", "UserDefineECU_CCP");
+            Type type = ass.GetType(dllName);
+            IECU_CCP ecu = (IECU_CCP)Activator.CreateInstance(type);
+            return ecu;
+        }
+
+        public IECU_XCP CreateUserDefineECU_XCP()
+        {
+            Assembly ass = Assembly.LoadFrom("UserDefineECU_XCP.dll");
+            string dllName = string.Format("{0}.{0}", "UserDefineECU_XCP");
+            Type type = ass.GetType(dllName);
+            IECU_XCP ecu = (IECU_XCP)Activator.CreateInstance(type);
+            return ecu;
+        }
+
+        public IECU_J1939 CreateUserDefineECU_J1939()
+        {
+            Assembly ass = Assembly.LoadFrom("UserDefineECU_J1939.dll");
+            string dllName = string.Format("{0}.{0}", "UserDefineECU_J1939");
             Type type = ass.GetType(dllName);
             IECU_J1939 ecu = (IECU_J1939)Activator.CreateInstance(type);
             return ecu;

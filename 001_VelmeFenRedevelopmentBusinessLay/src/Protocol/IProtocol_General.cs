@@ -1,7 +1,6 @@
 namespace VelmeFen.Redevelopment.BusinessLayer.Protocol
 {
     using VelmeFen.Redevelopment.BusinessLayer.ECU.Support;
-    using VelmeFen.Redevelopment.BusinessLayer.Port;
 
     public interface IProtocol_General
     {

@@ -2,7 +2,6 @@ namespace VelmeFen.Redevelopment.BusinessLayer.Trigger
 {
     using BusinessLayer.ECU.Support.Trigger;
     using System.Collections.Generic;
-    using VelmeFen.Redevelopment.Common;
 
     public interface ITrigger
     {

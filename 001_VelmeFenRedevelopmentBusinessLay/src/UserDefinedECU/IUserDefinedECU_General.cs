@@ -1,7 +1,6 @@
 namespace VelmeFen.Redevelopment.BusinessLayer.UserDefinedECU
 {
     using VelmeFen.Redevelopment.Adapter;
-    using VelmeFen.Redevelopment.SeedKeyAdapter;
     using System;
     using System.Collections.Generic;
     using VelmeFen.Redevelopment.BusinessLayer.Protocol;

@@ -1,7 +1,6 @@
 namespace VelmeFen.Redevelopment.BusinessLayer.UserDefinedProtocol
 {
     using VelmeFen.Redevelopment.BusinessLayer.ECU.Support;
-    using VelmeFen.Redevelopment.BusinessLayer.Port;
     using System.Collections.Generic;
     using VelmeFen.Redevelopment.BusinessLayer.Protocol;
 

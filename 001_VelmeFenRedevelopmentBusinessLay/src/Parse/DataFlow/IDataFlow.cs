@@ -1,7 +1,6 @@
 namespace VelmeFen.Redevelopment.BusinessLayer.Parse.DataFlow
 {
     using BusinessLayer.ECU.Support.DataFlow;
-    using ZENLELIX.Common;
     using ZENLELIX.Model;
     using System.Collections.Generic;
     using VelmeFen.Redevelopment.BusinessLayer.ECU.Support;

@@ -2,9 +2,7 @@ namespace VelmeFen.Redevelopment.BusinessLayer.Parse.DataFlow
 {
     using VelmeFen.Redevelopment.Adapter;
     using VelmeFen.Redevelopment.BusinessLayer.ECU.Support.DataFlow_J1939;
-    using VelmeFen.Redevelopment.Common;
     using System.Collections.Generic;
-    using VelmeFen.Redevelopment.MessageCenter;
 
     /// <summary>
     /// Unlike IDataFlow, this interface takes no version readings and decodes values from received
