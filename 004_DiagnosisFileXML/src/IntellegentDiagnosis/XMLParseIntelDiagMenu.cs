@@ -171,7 +171,7 @@ namespace IntellegentDiagnosis
                 XDocument doc = new XDocument();
                 // XMLDecrypt returning false sends the path to XDocument.Load as plain XML; a
                 // plain file that also fails to load ends in the catch.
-                if (DiagXMLDecrypt.XMLDecrypt(path, out doc) == false)
+                if (DiagXMLDecrypt.XMLDecrypt(path, ref doc) == false)
                     doc = XDocument.Load(path);
 
                 XElement element;
@@ -222,7 +222,7 @@ namespace IntellegentDiagnosis
             {
                 //查看是否为加密后的Xml文件，采用不同的读取方式
                 XDocument doc = new XDocument();
-                if (DiagXMLDecrypt.XMLDecrypt(path, out doc) == false)
+                if (DiagXMLDecrypt.XMLDecrypt(path, ref doc) == false)
                     doc = XDocument.Load(path);
 
                 XElement element;

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Xml.Linq;
 using VelmeFen.Redevelopment.BusinessLayer.ECU.Support;
 using VelmeFen.Redevelopment.BusinessLayer.ECU.Support.DataFlow;
-using VelmeFen.Redevelopment.BusinessLayer.ECU.Support.Protocol.Base;
 using VelmeFen.Redevelopment.CommonOperation;
 
 namespace DiagnosisFile_XML.XML_IOTEST

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using ZENLELIX.Model.Main;
 
 namespace DiagnosisFile_XML.XML_POPUP
 {

@@ -1,4 +1,3 @@
-using CommonOperation;
 using DiagEncrypt;
 using System;
 using System.Collections.Generic;

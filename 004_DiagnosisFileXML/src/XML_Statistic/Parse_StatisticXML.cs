@@ -6,7 +6,6 @@ using System.Xml.Linq;
 using ZENLELIX.Model;
 using DiagEncrypt;
 using DiagSmartLog;
-using DiagSmartLog.ExceptionHelper;
 
 
 namespace DiagnosisFile_XML.XML_Statistic

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 
 using DiagSmartLog;
-using DiagSmartLog.ExceptionHelper;
-using DiagSmartLog.LogEnum;
 using DiagEncrypt;
 
 namespace DiagnosisFile_XML.XML_Trigger

@@ -3,7 +3,6 @@ using System.Xml.XPath;
 using ZENLELIX;
 using System.Windows.Forms;
 using DiagnosisFile_XML;
-using CommonOperation;
 using ZENLELIX.Model;
 
 

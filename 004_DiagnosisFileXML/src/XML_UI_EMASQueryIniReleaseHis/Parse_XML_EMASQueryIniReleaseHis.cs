@@ -22,7 +22,7 @@ namespace DiagnosisFile_XML.XML_UI_EMASQueryIniReleaseHis
                 // The file may be encrypted or plain. If decryption reports failure, the same path
                 // is loaded as ordinary XML, and a file that is neither makes Load throw, which
                 // ends in -1.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, out doc))
+                if (!DiagXMLDecrypt.XMLDecrypt(path, ref doc))
                 {
                     doc = XDocument.Load(path);
                 }
@@ -81,7 +81,7 @@ namespace DiagnosisFile_XML.XML_UI_EMASQueryIniReleaseHis
             try
             {
                 XDocument doc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, out doc))
+                if (!DiagXMLDecrypt.XMLDecrypt(path, ref doc))
                 {
                     doc = XDocument.Load(path);
                 }

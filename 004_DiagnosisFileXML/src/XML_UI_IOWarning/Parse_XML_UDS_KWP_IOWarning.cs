@@ -17,7 +17,7 @@ namespace DiagnosisFile_XML.XML_UI_IOWarning
             {
                 //查看是否为加密后的Xml文件，采用不同的读取方式
                 XDocument doc2 = new XDocument();
-                if (DiagXMLDecrypt.XMLDecrypt(path, out doc2) == false)
+                if (DiagXMLDecrypt.XMLDecrypt(path, ref doc2) == false)
                     doc2 = XDocument.Load(path);
 
                 XElement element;

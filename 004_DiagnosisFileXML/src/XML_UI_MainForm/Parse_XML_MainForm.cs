@@ -21,7 +21,7 @@ namespace DiagnosisFile_XML.XML_UI_MainForm
                 XDocument xmlDocument = new XDocument();
                 // A false result from XMLDecrypt means the file is treated as plain XML and loaded
                 // directly. If that load also fails, the exception sends the method to -1.
-                bool bo = DiagXMLDecrypt.XMLDecrypt(path, out xmlDocument);
+                bool bo = DiagXMLDecrypt.XMLDecrypt(path, ref xmlDocument);
                 if (!bo)
                 { xmlDocument = XDocument.Load(path); }
               
@@ -78,7 +78,7 @@ namespace DiagnosisFile_XML.XML_UI_MainForm
             try
             {
                 XDocument xmlDocument = new XDocument();
-                bool bo = DiagXMLDecrypt.XMLDecrypt(path, out xmlDocument);
+                bool bo = DiagXMLDecrypt.XMLDecrypt(path, ref xmlDocument);
                 if (!bo)
                 { xmlDocument = XDocument.Load(path); }
 
@@ -148,7 +148,7 @@ namespace DiagnosisFile_XML.XML_UI_MainForm
             try
             {
                 XDocument oldDoc = new XDocument();
-                bool bo = DiagXMLDecrypt.XMLDecrypt(path, out oldDoc);
+                bool bo = DiagXMLDecrypt.XMLDecrypt(path, ref oldDoc);
                 if (!bo)
                 { oldDoc = XDocument.Load(path); }
 
@@ -161,7 +161,7 @@ namespace DiagnosisFile_XML.XML_UI_MainForm
                 // file in plain text.
                 if (bo)
                 {
-                    DiagXMLDecrypt.XMLEncrypt(oldDoc, out xmlDocument);
+                    DiagXMLDecrypt.XMLEncrypt(oldDoc, ref xmlDocument);
                     xmlDocument.Save(path);
                 }
                 else

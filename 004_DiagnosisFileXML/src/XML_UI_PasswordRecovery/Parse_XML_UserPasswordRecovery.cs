@@ -25,7 +25,7 @@ namespace DiagnosisFile_XML.XML_UI_PasswordRecovery
                 XDocument xmlfile = new XDocument();
                 // Decryption is tried first. When XMLDecrypt returns false, the file is loaded as
                 // plain XML, so both encrypted and unencrypted files are accepted.
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xmlfile))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile))
                 {
                     xmlfile = XDocument.Load(path);
                 }
@@ -75,7 +75,7 @@ namespace DiagnosisFile_XML.XML_UI_PasswordRecovery
                 XDocument xmlfile = new XDocument();
                 // Loaded the same way as in the parse. Save below writes plain XML whichever way
                 // the file was read.
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xmlfile))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile))
                 {
                     xmlfile = XDocument.Load(path);
                 }

@@ -27,7 +27,7 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
                 XDocument xmlfile = new XDocument();
                 // Decryption is tried first. When it returns false, the file is loaded as plain
                 // XML.
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xmlfile))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile))
                 {
                     xmlfile = XDocument.Load(path);
                 }
@@ -63,7 +63,7 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
             try
             {
                 XDocument xmlfile = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xmlfile))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile))
                 {
                     xmlfile = XDocument.Load(path);
                 }
@@ -111,7 +111,7 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
             try
             {
                 XDocument xmlfile = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xmlfile))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile))
                 {
                     xmlfile = XDocument.Load(path);
                 }

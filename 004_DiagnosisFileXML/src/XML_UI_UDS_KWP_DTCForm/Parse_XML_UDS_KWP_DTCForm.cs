@@ -28,7 +28,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm
                 XDocument xdoc = new XDocument();
                 // If decryption reports false, the file is read as plain XML; a file that is
                 // neither makes Load throw and the method returns -1.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -137,7 +137,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm
                 XDocument xdoc = new XDocument();
                 // A decrypted document is saved back with xdoc.Save, which writes plain XML, so
                 // the file stays readable through the Load fallback.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     xdoc = XDocument.Load(path);
                 }

@@ -28,7 +28,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EnginforForm
                 XDocument xdoc = new XDocument();
                 // If decryption fails the file is read as plain XML; if that also fails, -1 is
                 // returned.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -84,7 +84,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EnginforForm
             try
             {
                 XDocument xdoc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     xdoc = XDocument.Load(path);
                 }

@@ -29,7 +29,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MultiMonitor
                 // always replaces it.
                 XDocument xdoc =new XDocument();              
                 //1.初始化xml文档和根节点
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     //2.加载Xml文档
                    xdoc = XDocument.Load(path);
@@ -105,7 +105,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MultiMonitor
                 XDocument xdoc = new XDocument();
 
                 //1.初始化xml文档和根节点
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     //2.加载Xml文档
                     xdoc = XDocument.Load(path);

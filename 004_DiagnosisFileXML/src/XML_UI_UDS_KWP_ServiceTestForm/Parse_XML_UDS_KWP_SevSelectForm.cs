@@ -28,7 +28,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_ServiceTestForm
               
 
                 //1.初始化xml文档和根节点
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     //2.加载Xml文档
                    xdoc = XDocument.Load(path);
@@ -71,7 +71,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_ServiceTestForm
 
 
                 //1.初始化xml文档和根节点
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xdoc))
+                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
                 {
                     //2.加载Xml文档
                     xdoc = XDocument.Load(path);

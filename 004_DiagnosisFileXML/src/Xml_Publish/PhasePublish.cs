@@ -22,7 +22,7 @@ namespace DiagnosisFile_XML.Xml_Publish
                 XDocument xdocument = new XDocument();
 
                 // When decryption reports failure, the file is loaded as plain XML.
-                if (DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xdocument))
+                if (DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdocument))
                 { }
                 else
                     {
@@ -61,7 +61,7 @@ namespace DiagnosisFile_XML.Xml_Publish
                 // Unlike dependent file paths, these values are trimmed.
                 filespath.Clear();
                 XDocument xdocument = new XDocument();
-                if (DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xdocument))
+                if (DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdocument))
                 { }
                 else
                     {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using VelmeFen.Redevelopment.BusinessLayer;
 using VelmeFen.Redevelopment.CommonOperation;
-using VelmeFen.Redevelopment.DAL;
 
 namespace UILViewSupport.UILDiagSetting
 {

@@ -5,8 +5,8 @@ using System.Diagnostics;
 using System.Linq;
 using System.Xml.Linq;
 using VelmeFen.Redevelopment.BusinessLayer;
-using UILViewSupport.DiagnosisFile_XML.XML_DiagSetting;
-using UILViewSupport.DiagnosisFile_XML.XML_Adapter;
+using DiagnosisFile_XML.XML_DiagSetting;
+using DiagnosisFile_XML.XML_Adapter;
 using DiagEncrypt;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using VelmeFen.Redevelopment.DAL;
 using VelmeFen.Redevelopment.BusinessLayer;
 
 namespace UILViewSupport.UILDiagSetting

@@ -1,6 +1,5 @@
 using System;
 using System.Windows;
-using VelmeFen.Redevelopment.DAL;
 using VelmeFen.Redevelopment.BusinessLayer;
 
 namespace UILViewSupport.UILDiagSetting

@@ -1,4 +1,3 @@
-using DiagCANFlash;
 using DiagEncrypt;
 using System;
 using System.Collections.Generic;

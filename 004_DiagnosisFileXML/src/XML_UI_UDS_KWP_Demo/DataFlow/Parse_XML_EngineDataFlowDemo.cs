@@ -1,4 +1,3 @@
-using DiagnosisFile_XML.XML_UI_UDS_KWP_ExportClass.Readiness;
 using System;
 using System.Collections.Generic;
 using System.Linq;

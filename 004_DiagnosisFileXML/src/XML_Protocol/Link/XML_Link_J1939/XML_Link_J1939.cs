@@ -13,7 +13,7 @@ namespace DiagnosisFile_XML.XML_Protocol.Link.XML_Link_J1939
                     {
                         j1939DataLinkXMLPara = new J1939DataLinkXMLPara();
                         XDocument xd = new XDocument();
-                        if (DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, out xd))
+                        if (DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xd))
                             { }
                         else
                             {
