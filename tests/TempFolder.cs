@@ -32,6 +32,22 @@ namespace Diagnosis.Tests
             return full;
         }
 
+        /// <summary>
+        /// Puts the stand-in plug-ins from stubs/ where the factories look for their fixed file names: the current directory.
+        /// </summary>
+        public void InstallStubs()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string name in new[] { "AdapterUSBJ2534.dll", "StandardECU_14229.dll" })
+            {
+                System.IO.File.Copy(System.IO.Path.Combine(bin, name), System.IO.Path.Combine(Path, name));
+            }
+            foreach (string name in new[] { "StandardISO15765DataLink", "StandardISO15765DataLinkY", "StandardISO15765DataLinkLayer" })
+            {
+                System.IO.File.Copy(System.IO.Path.Combine(bin, "StandardISO15765DataLink.dll"), System.IO.Path.Combine(Path, name + ".dll"));
+            }
+        }
+
         public void Dispose()
         {
             Directory.SetCurrentDirectory(previous);
