@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
+using System.Xml.Linq;
 using Xunit;
 
 // Readers resolve DiagSetting.xml and other fixed names against the current directory: no two tests run at once.
@@ -29,6 +30,13 @@ namespace Diagnosis.Tests
             string full = System.IO.Path.Combine(Path, name);
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(full));
             System.IO.File.WriteAllText(full, text);
+            return full;
+        }
+
+        public string Xml(string name, XElement root)
+        {
+            string full = System.IO.Path.Combine(Path, name);
+            new XDocument(root).Save(full);
             return full;
         }
 

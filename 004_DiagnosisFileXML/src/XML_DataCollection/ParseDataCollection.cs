@@ -400,8 +400,8 @@ namespace DiagnosisFile_XML.XML_DataCollection
                 // A null ParameterDataType throws here; the loop has no catch.
                 if (dataflow.Dataflows[i].ParameterDataType.Contains("UWORD") || dataflow.Dataflows[i].ParameterDataType.Contains("u16"))
                 {
-                    // The UWORD branch sets no ParameterMemorySize, unlike the others.
                     dataflow.Dataflows[i].ParameterDataType = "UWORD";
+                    dataflow.Dataflows[i].ParameterMemorySize = "2";
                     dataflow.Dataflows[i].Endbit = "15";
                 }
                 else if (dataflow.Dataflows[i].ParameterDataType.Contains("WORD") || dataflow.Dataflows[i].ParameterDataType.Contains("SWORD") || dataflow.Dataflows[i].ParameterDataType.Contains("s16"))

@@ -1,0 +1,31 @@
+using System;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace Diagnosis.Tests
+{
+    /// <summary>
+    /// Short forms for the tests' input files: "a=1 b=2 c" gives attributes a="1", b="2" and c="c".
+    /// </summary>
+    public static class X
+    {
+        static Tuple<string, string>[] Pairs(string spec)
+        {
+            return spec.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)
+                .Select(p => p.Contains('=') ? Tuple.Create(p.Substring(0, p.IndexOf('=')), p.Substring(p.IndexOf('=') + 1)) : Tuple.Create(p, p))
+                .ToArray();
+        }
+
+        /// <summary>An element with the attributes of spec and the given content.</summary>
+        public static XElement E(string name, string spec, params object[] content)
+        {
+            return new XElement(name, Pairs(spec).Select(p => new XAttribute(p.Item1, p.Item2)), content);
+        }
+
+        /// <summary>Child elements holding text, in the same form: "NAME=Speed UNIT" gives &lt;NAME&gt;Speed&lt;/NAME&gt;&lt;UNIT&gt;UNIT&lt;/UNIT&gt;.</summary>
+        public static XElement[] T(string spec)
+        {
+            return Pairs(spec).Select(p => new XElement(p.Item1, p.Item2)).ToArray();
+        }
+    }
+}
