@@ -36,6 +36,7 @@ namespace Diagnosis.Tests
         public string Xml(string name, XElement root)
         {
             string full = System.IO.Path.Combine(Path, name);
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(full));
             new XDocument(root).Save(full);
             return full;
         }

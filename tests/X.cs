@@ -27,5 +27,21 @@ namespace Diagnosis.Tests
         {
             return Pairs(spec).Select(p => new XElement(p.Item1, p.Item2)).ToArray();
         }
+
+        /// <summary>A Tips element: "k1=One k2=Two" gives &lt;Tip key="k1"&gt;One&lt;/Tip&gt; and &lt;Tip key="k2"&gt;Two&lt;/Tip&gt;.</summary>
+        public static XElement Tips(string spec)
+        {
+            return new XElement("Tips", Pairs(spec).Select(p => new XElement("Tip", new XAttribute("key", p.Item1), p.Item2)));
+        }
+
+        /// <summary>A diagnosis function of the menu layout, with its adapter, analyse and protocol paths.</summary>
+        public static XElement Function(string name, string protocolType, string adapterPath, params object[] content)
+        {
+            return E("Function", "icon=f.png name=" + name + " location=0,0 id=1 size=1,1 color=Blue demo=false protocolType=" + protocolType,
+                new XElement("Adapter", new XElement("Path", adapterPath)),
+                new XElement("Analyse", T("Path=Analyse.xml DemoPath=Demo.xml")),
+                new XElement("Protocol", T("ProtocolBussinessPath=B.xml ProtocolDataLinkPath=L.xml ProtocolServicePath=S.xml Seed2KeyPath=K.dll ProtocolConfigPath=C.xml")),
+                content);
+        }
     }
 }

@@ -47,12 +47,13 @@ namespace DiagnosisFile_XML.XML_BoundaryWord
         }
 
         /// <summary>
-        /// Reads the same tips again and saves the loaded document back to path. It returns -1
-        /// under the same failure and duplicate-key rules as the reader.
+        /// Writes the caller's text of each tip key found in the file and saves the document back to
+        /// path. It returns -1 under the same failure and duplicate-key rules as the reader, or when
+        /// the caller lacks a key.
         /// </summary>
         public static int set_XML_UDS_KWP_DTCForm(string path, XML_BoundaryWord _BoundaryWord)
         {
-            _BoundaryWord = new XML_BoundaryWord();
+            XML_BoundaryWord BoundaryWord = new XML_BoundaryWord();
 
             XDocument document = new XDocument();
             XElement root;
@@ -67,10 +68,10 @@ namespace DiagnosisFile_XML.XML_BoundaryWord
 
                 root = document.Element("Function").Element("BoundaryForm");
                 subitems = from item in root.Elements("Tips").Elements() select item;
-                _BoundaryWord.Tips = new Dictionary<string, string>();
+                BoundaryWord.Tips = new Dictionary<string, string>();
                 foreach (var subitem in subitems)
                 {
-                    _BoundaryWord.Tips.Add(subitem.Attribute("key").Value.ToString(), subitem.Value);
+                    BoundaryWord.Tips.Add(subitem.Attribute("key").Value.ToString(), subitem.Value);
                     subitem.Value = _BoundaryWord.Tips[subitem.Attribute("key").Value];
                 }
                 document.Save(path);

@@ -26,7 +26,7 @@ namespace UILViewSupport.UILDiagSetting
         {
             // Each item must be an ECUProtocolType name, matched case-sensitively, or a number;
             // otherwise Enum.Parse throws. Entries added before the throw stay in desfunctions.
-            string[] multi_protocolTypes = srcfunction.ProtocolType.ToString().Split(';');
+            string[] multi_protocolTypes = srcfunction.Multi_protocolType.Split(';');
             string[] ids = srcfunction.Id.Split(';');
             string[] names = srcfunction.Name.Split(';');
             string[] sizes = srcfunction.Size.Split(';');
