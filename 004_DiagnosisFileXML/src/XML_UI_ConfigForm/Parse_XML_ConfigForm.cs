@@ -183,7 +183,6 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
                 catch
                 {
                     configForm.UpgradeButton = "";
-                    query.Element("UpgradeButton").Value = configForms.UpgradeButton;
                 }
                 configForm.RegisterButton = query.Element("RegisterButton").Value;
                 query.Element("RegisterButton").Value = configForms.RegisterButton;
@@ -248,8 +247,8 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
                         subDir.Add(h.Element("logo").Value);
                         configForm.Hardwares.Add(subDir);
                     }
+                    doc.Save(path);
                 }
-                doc.Save(path);
             }
             catch (Exception)
             {

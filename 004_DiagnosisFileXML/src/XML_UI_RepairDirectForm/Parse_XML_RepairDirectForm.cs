@@ -88,7 +88,7 @@ namespace DiagnosisFile_XML.XML_UI_RepairDirectForm
         }
 
         /// <summary>
-        /// Copies the caller's six texts and the system, ECU and item names onto the file. Ids and
+        /// Copies the caller's six texts, the system, ECU and item names and the tips onto the file. Ids and
         /// file names are left as they are.
         /// </summary>
         public static int set_XML_RepirDataForm(string path, XML_RepairDirectForm repairdocForms)
@@ -174,6 +174,7 @@ namespace DiagnosisFile_XML.XML_UI_RepairDirectForm
                     // A duplicate tip key throws here, before the save, so the file stays
                     // unchanged.
                     repairdocForm.Tips.Add(element.Attribute("key").Value.ToString(), element.Value);
+                    element.Value = repairdocForms.Tips[element.Attribute("key").Value.ToString()];
                 }
                 // Saving comes last, so any earlier error leaves the file on disk untouched. Save
                 // writes the document as plain XML text over path.

@@ -169,13 +169,16 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm
                 element.Element("DataTableColumn3").Value = _UDS_KWPForms.DataTableColumn3;
                 _UDS_KWPForm.DataTableColumn4 = element.Element("DataTableColumn4").Value;
                 element.Element("DataTableColumn4").Value = _UDS_KWPForms.DataTableColumn4;
-                // The old values of columns 5 to 7 are read under a catch, but the writes after it
-                // are not, so a file without these columns makes the update return -1.
+                // Columns 5 to 7 are optional as a group, as in parsing: a file without them is
+                // written without them.
                 try
                 {
                     _UDS_KWPForm.DataTableColumn5 = element.Element("DataTableColumn5").Value;
                     _UDS_KWPForm.DataTableColumn6 = element.Element("DataTableColumn6").Value;
                     _UDS_KWPForm.DataTableColumn7 = element.Element("DataTableColumn7").Value;
+                    element.Element("DataTableColumn5").Value = _UDS_KWPForms.DataTableColumn5;
+                    element.Element("DataTableColumn6").Value = _UDS_KWPForms.DataTableColumn6;
+                    element.Element("DataTableColumn7").Value = _UDS_KWPForms.DataTableColumn7;
                 }
                 catch
                 {
@@ -183,10 +186,6 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm
                     _UDS_KWPForm.DataTableColumn6 = "";
                     _UDS_KWPForm.DataTableColumn7 = "";
                 }
-                // The update fails before Save if any of these three elements is missing.
-                element.Element("DataTableColumn5").Value = _UDS_KWPForms.DataTableColumn5;
-                element.Element("DataTableColumn6").Value = _UDS_KWPForms.DataTableColumn6;
-                element.Element("DataTableColumn7").Value = _UDS_KWPForms.DataTableColumn7;
 
                 // The status texts and ExtendDTCButton or NoDtcText are not written, so their
                 // values in the file stay as they were.
