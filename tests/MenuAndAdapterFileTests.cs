@@ -34,7 +34,7 @@ namespace Diagnosis.Tests
         static string Adapters(TempFolder folder, string name, string firstSelect, string secondSelect)
         {
             return folder.Xml(name, new XElement("DiagAdapters", Adapter("A1", firstSelect, "DIAGTALENT"),
-                Adapter("A2", secondSelect, "j2534", new XElement("JumperInterfaces", E("JumperInterface", "type=DB9 channelID=2 description=Box select=true",
+                Adapter("A2", secondSelect, "j2534", new XAttribute("sampoint", "80"), new XElement("JumperInterfaces", E("JumperInterface", "type=DB9 channelID=2 description=Box select=true",
                     E("JumpPin", "number=3 class=CAN_H channel=2 description=High select=true jumpNumber=J1 resistance120=true"))))));
         }
 
@@ -44,9 +44,6 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 string path = Adapters(folder, "Adapters.xml", "false", "true");
-                XDocument doc = XDocument.Load(path);
-                doc.Root.Elements().Last().SetAttributeValue("sampoint", "80");
-                doc.Save(path);
 
                 HInterfaceBase adapter;
                 Assert.Equal(0, ParseAdapter.ParseAdapterMethod(path, out adapter));
