@@ -1,10 +1,14 @@
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Xml.Linq;
 using DiagEncrypt;
 using Xunit;
+
+// DiagGuid compares an assembly's GuidAttribute with guid.txt; this assembly carries one.
+[assembly: Guid("6f1c2a0e-3d4b-4c5a-9e8f-112233445566")]
 
 namespace Diagnosis.Tests
 {

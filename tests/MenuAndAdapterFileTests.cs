@@ -138,7 +138,7 @@ namespace Diagnosis.Tests
             {
                 XElement Combo(string name, string file) => E("Comboxlist", "name=" + name + " order=1 enable=true", E("Function", "id=1", E("FilePath", "", file)));
                 XElement NoComm(string name) => E("EventsNoComm", "name=" + name + " order=1 enable=true", Function("NoComm" + name, "StandardISO14229", "Adapters.xml"));
-                string path = folder.Xml("Events.xml", new XElement("EventSetting",
+                XElement root = new XElement("EventSetting",
                     E("Events", "enable=true",
                         E("Event", "name=Start order=1 enable=true", Function("UDS", "StandardISO14229", "Adapters.xml"), Function("KWP", "StandardISO14230K", "Adapters.xml")),
                         E("Event", "name=Stop order=2 enable=false", Function("UDS", "StandardISO14229", "Adapters.xml")),
@@ -148,7 +148,8 @@ namespace Diagnosis.Tests
                         Combo("Files", "a.xml")),
                     new XElement("Inputs", Combo("Inputs", "b.xml")),
                     new XElement("Nocomm", NoComm("B")),
-                    Tips("start=Starting stop=Stopping")));
+                    Tips("start=Starting stop=Stopping"));
+                string path = folder.Xml("Events.xml", root);
 
                 structXML_DiagEventSetting setting;
                 new parseXML_DiagEvent(path, out setting);
@@ -164,6 +165,10 @@ namespace Diagnosis.Tests
                 new parseXML_DiagEvent(path, out structXML_DiagEventSetting unused).setXML_DiagEvent(path, setting);
                 new parseXML_DiagEvent(path, out setting);
                 Assert.Equal(new[] { "Starting", "Stopped" }, new[] { setting.Tips["start"], setting.Tips["stop"] });
+
+                root.Element("Nocomm").Remove();
+                new parseXML_DiagEvent(folder.Xml("EventsWithoutNocomm.xml", root), out setting);
+                Assert.Equal(new[] { "A" }, setting.diagEnventlistNoComm.Select(e => e.name));
             }
         }
 

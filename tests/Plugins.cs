@@ -14,13 +14,13 @@ namespace XorSeedKey
     {
         public int seed2Key(string version, List<byte> seed, out List<byte> key)
         {
-            key = seed.ConvertAll(b => (byte)(b ^ 0xFF));
+            key = null;
             return 0;
         }
 
         public int seed2KeyXcp(string version, byte ulockarea, List<byte> seed, out List<byte> key)
         {
-            key = seed.ConvertAll(b => (byte)(b ^ ulockarea));
+            key = null;
             return 0;
         }
     }
@@ -32,8 +32,7 @@ namespace VersionTrigger
     {
         public Trigger_Result Trigger(string triggerConfigPath, ref List<string> versionR, ref List<object> triggerOut)
         {
-            triggerOut.Add(triggerConfigPath);
-            return new Trigger_Result();
+            return null;
         }
     }
 }
@@ -43,7 +42,7 @@ namespace UserDiagnosis
     public class UserDiagnosis : StandardECU_14229.StandardECU_14229, IUseDefinedDiagnosis
     {
         public int OpeSetConfig() { return 0; }
-        public int OpeReadSystemInfo(ref DataTable Info) { Info = new DataTable(Name); return 0; }
+        public int OpeReadSystemInfo(ref DataTable Info) { return 0; }
         public int OpeReadDTC(ref DataTable DTCDT, ref string version) { return 0; }
         public int OpeReadFreezeFrame(List<byte> DTCCode, ref DataTable FreezeFrameDT) { return 0; }
         public int OpeClearDTC() { return 0; }
@@ -59,8 +58,8 @@ namespace ComposeTools
 {
     public class ComposeTools : ICompose, ICompose_Mot, ICompose_DataUp
     {
-        public int excute(string hexFile, string a2lFile, string dcmPath, string hexFileCompose, string version) { return 1; }
-        public int ComposeMot(string s19FilePath, string motFilePath, string composedMotPath) { return 2; }
-        public int ComposeDataUpload(List<string> startAdd, List<List<byte>> uploadData, string filePath, string convertFilePath) { return 3; }
+        public int excute(string hexFile, string a2lFile, string dcmPath, string hexFileCompose, string version) { return 0; }
+        public int ComposeMot(string s19FilePath, string motFilePath, string composedMotPath) { return 0; }
+        public int ComposeDataUpload(List<string> startAdd, List<List<byte>> uploadData, string filePath, string convertFilePath) { return 0; }
     }
 }

@@ -1,13 +1,10 @@
 using System;
 using System.IO;
-using System.Runtime.InteropServices;
 using System.Xml.Linq;
 using Xunit;
 
 // Readers resolve DiagSetting.xml and other fixed names against the current directory: no two tests run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
-// DiagGuid compares an assembly's GuidAttribute with guid.txt; this assembly carries one.
-[assembly: Guid("6f1c2a0e-3d4b-4c5a-9e8f-112233445566")]
 
 namespace Diagnosis.Tests
 {

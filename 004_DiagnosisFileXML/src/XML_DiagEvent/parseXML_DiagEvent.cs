@@ -18,8 +18,9 @@ namespace DiagnosisFile_XML.XML_DiagEvent
         private XDocument document;
         /// <summary>
         /// Fills diagEnventSetting from the file at path. The Events attributes, each Event with
-        /// its Functions, and Tips are required, and a gap in them throws. The Displays, Inputs,
-        /// EventsNoComm and Nocomm parts become empty lists when missing or malformed.
+        /// its Functions, and Tips are required, and a gap in them throws. The Displays, Inputs and
+        /// EventsNoComm parts become empty lists when missing or malformed; a missing or malformed
+        /// Nocomm part keeps the entries already read.
         /// </summary>
         public parseXML_DiagEvent(string path, out structXML_DiagEventSetting diagEnventSetting)
         {
@@ -269,7 +270,7 @@ namespace DiagnosisFile_XML.XML_DiagEvent
             try
             {
                 // The Nocomm section is optional. When it is missing, Element returns null and the
-                // catch below runs.
+                // catch below keeps the list as it is.
                 enventsettings = from item in document.Element("EventSetting").Element("Nocomm").Descendants("EventsNoComm") select item;
                 foreach (var enventsetting in enventsettings)
                 {
@@ -316,9 +317,8 @@ namespace DiagnosisFile_XML.XML_DiagEvent
             }
             catch
             {
-                // This catch replaces the whole list, so a failure in the Nocomm section also
-                // drops the entries already collected from EventsNoComm under Events.
-                diagEnventSetting.diagEnventlistNoComm = new List<structXML_DiagEventNoComm>();
+                // The list is kept, so the entries already collected from EventsNoComm under
+                // Events stay when the Nocomm section is missing or malformed.
             }
             // Tips is required and is read outside any try. Every child element, whatever its
             // name, needs a key attribute, and a repeated key makes Dictionary.Add throw
