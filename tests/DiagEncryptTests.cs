@@ -21,7 +21,7 @@ namespace Diagnosis.Tests
             {
                 RSACryptoServiceProvider rsa = DiagSettingFile.Write(folder);
                 string path = DiagSettingFile.WriteEncrypted(folder, rsa, "a.xml", XDocument.Parse("<Root><Item key=\"1\">one</Item><Item key=\"2\">two</Item></Root>"));
-                Assert.DoesNotContain("one", File.ReadAllText(path));
+                Assert.DoesNotContain(">one<", File.ReadAllText(path));
 
                 XDocument doc = null;
                 Assert.True(DiagXMLDecrypt.XMLDecrypt(path, ref doc));

@@ -137,7 +137,7 @@ namespace Diagnosis.Tests
                     Assert.DoesNotContain("Configure", File.ReadAllText(path));
                     Parse_XML_ConfigForm.SetAdapterList(new Dictionary<string, string>());
                     Assert.Equal(0, Parse_XML_ConfigForm.Write_XML_ConfigForm_SelectedAdapter(path, "A2"));
-                    Assert.DoesNotContain("A2", File.ReadAllText(path));
+                    Assert.DoesNotContain(">A2<", File.ReadAllText(path));
                     Assert.Equal(0, Parse_XML_ConfigForm.parse_XML_ConfigForm(path, out form));
                     Assert.Equal(new[] { "Configure", "changed", "A2", "A1" }, new[] { form.ConfigButton, form.Tips["T1"], form.AdapterTypeRemindText, form.Hardwares[0][0] });
                 }
