@@ -146,6 +146,10 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, parser.ParseDataFlow(path, "V1", ref parameters));
                 Assert.Equal("Old", Assert.Single(parameters).NAME);
                 Assert.Equal(4, parser.ParseDataFlow(System.IO.Path.Combine(folder.Path, "missing.xml"), "V1", ref parameters));
+
+                string named = folder.Xml("Named.xml", new XElement("diagsmart", E("Version", "version=A", Row("Old", "7")), E("SWVersion", "version=B", Row("New", "7"))));
+                Assert.Equal(0, parser.ParseDataFlow(named, "B", ref parameters));
+                Assert.Equal("New", Assert.Single(parameters).NAME);
             }
         }
 

@@ -52,10 +52,13 @@ namespace VelmeFen.Redevelopment.DataAccessLayer
             List<string> values = new List<string>();
             foreach (DataRow row in dataTable.Rows)
             {
-                DataRow parent = row.GetParentRow(dataTable.ParentRelations[0]);
-                if (parent != null && parent[keyColumn].ToString() == keyValue)
+                foreach (DataRelation relation in dataTable.ParentRelations)
                 {
-                    values.Add(row[column].ToString());
+                    DataRow parent = row.GetParentRow(relation);
+                    if (parent != null && parent[keyColumn].ToString() == keyValue)
+                    {
+                        values.Add(row[column].ToString());
+                    }
                 }
             }
             return values;
