@@ -55,7 +55,7 @@ namespace VelmeFen.Redevelopment.BusinessLayer.Adapter
         /// <summary>
         /// 参数
         /// </summary>
-        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30, ArraySubType = UnmanagedType.U8)]
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 30, ArraySubType = UnmanagedType.Struct)]
         public SCONFIG[] ConfigPtr;  //前30个参数
     }
 }
