@@ -93,7 +93,10 @@ namespace DiagnosisFile_XML.DiagHome
                 // Re-encrypt only when the file came in encrypted, so a plain file stays plain.
                 if (decrypted)
                 {
-                    DiagXMLDecrypt.XMLEncrypt(XmlData, ref XmlData2);
+                    if (!DiagXMLDecrypt.XMLEncrypt(XmlData, ref XmlData2))
+                    {
+                        return -1;
+                    }
                     XmlData2.Save(path);
                 }
                 else
