@@ -78,7 +78,7 @@ namespace DiagnosisFile_XML.XML_FastGetData
         }
 
         /// <summary>
-        /// Returns 0 once the write step is reached and 4 if building the document throws.
+        /// Returns 0 once the file is written and 4 if building, encrypting or saving the document throws.
         /// </summary>
         public int SetConfigSelected(string DocumentPath, struct_FastGetData fastgetdatainfo)
         {
@@ -109,20 +109,21 @@ namespace DiagnosisFile_XML.XML_FastGetData
                     root.Add(subroot);
                 }
 
-                if (File.Exists(DocumentPath))
-                {
-                    File.Delete(DocumentPath);
-                }
-
                 var NewDocument = new XDocument();
                 try
                 {
                     DiagXMLEncrypt xMLEncrypt = new DiagXMLEncrypt();
                     NewDocument = xMLEncrypt.Encrypt(pkey, document, key);
+                    if (File.Exists(DocumentPath))
+                    {
+                        File.Delete(DocumentPath);
+                    }
                     NewDocument.Save(DocumentPath);
                 }
                 catch
-                { }
+                {
+                    return 4;
+                }
 
                 return 0;
             }
