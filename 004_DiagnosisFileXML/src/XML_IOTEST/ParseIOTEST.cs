@@ -2,6 +2,7 @@ using DiagnosisFile_XML.XML_IOTEST;
 using DiagnosisFile_XML.XML_Protocol;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using VelmeFen.Redevelopment.BusinessLayer.ECU.Support;
@@ -128,10 +129,10 @@ namespace DiagnosisFile_XML.XML_IOTEST
                         iotest.Description = item_sub.Attribute("description").Value;
                         iotest.Img = item_sub.Attribute("image").Value;
                         iotest.Unit = item_sub.Attribute("unit").Value;
-                        // Parsed with the current culture, so a decimal separator other than the
-                        // machine's throws and fails the whole file.
-                        iotest.Factor = double.Parse(item_sub.Attribute("factor").Value);
-                        iotest.Offset = double.Parse(item_sub.Attribute("offset").Value);
+                        // Parsed with the invariant culture, so the dot is always the decimal
+                        // separator whatever the machine's culture.
+                        iotest.Factor = double.Parse(item_sub.Attribute("factor").Value, CultureInfo.InvariantCulture);
+                        iotest.Offset = double.Parse(item_sub.Attribute("offset").Value, CultureInfo.InvariantCulture);
                         iotest.StartBit = int.Parse(item_sub.Attribute("startBit").Value);
                         iotest.EndBit = int.Parse(item_sub.Attribute("endBit").Value);
                         // The four attributes are read as one unit: if any one is missing, all
@@ -339,8 +340,8 @@ namespace DiagnosisFile_XML.XML_IOTEST
                         item_sub.Attribute("description").Value = versionss.versions[versionss_index].Groups[items_index].Description;
                         iotest.Img = item_sub.Attribute("image").Value;
                         iotest.Unit = item_sub.Attribute("unit").Value;
-                        iotest.Factor = double.Parse(item_sub.Attribute("factor").Value);
-                        iotest.Offset = double.Parse(item_sub.Attribute("offset").Value);
+                        iotest.Factor = double.Parse(item_sub.Attribute("factor").Value, CultureInfo.InvariantCulture);
+                        iotest.Offset = double.Parse(item_sub.Attribute("offset").Value, CultureInfo.InvariantCulture);
                         iotest.StartBit = int.Parse(item_sub.Attribute("startBit").Value);
                         iotest.EndBit = int.Parse(item_sub.Attribute("endBit").Value);
                         try
