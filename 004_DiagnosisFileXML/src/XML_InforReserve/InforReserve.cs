@@ -185,17 +185,17 @@ namespace DiagnosisFile_XML.XML_InforReserve
                 else
                 {
                     // The match is a substring test, so a requested "Version12" also matches a
-                    // block listing "Version1", and an empty token (e.g. from a trailing ';')
-                    // matches any request. The break exits only the inner loop, so the last
-                    // matching block wins. When nothing matches, Infor is left as passed in and 0
-                    // is still returned.
+                    // block listing "Version1"; an empty token (e.g. from a trailing ';') is
+                    // skipped. The break exits only the inner loop, so the last matching block
+                    // wins. When nothing matches, Infor is left as passed in and 0 is still
+                    // returned.
                     for (int i = 0; i < infors.Count; i++)
                     { 
                         List<string> versions = new List<string>();
                         versions.AddRange(infors[i].Version.Split(';').ToList());
                         for (int j = 0; j < versions.Count; j++)
                         {
-                            if (version.Contains(versions[j].Trim()))
+                            if (versions[j].Trim() != "" && version.Contains(versions[j].Trim()))
                             {
                                 Infor = infors[i];
                                 break;                        
