@@ -31,7 +31,7 @@ namespace DiagnosisFile_XML.XML_ShadowFlash
             shadowFlash.SourceVersions = new List<string>();
             // An absent or empty SourceVersions element gives an empty list, never null. Values
             // keep document order.
-            foreach (var item in (from item in this.document.Element("ShadowFlash").Element("SourceVersions").Elements("SourceVersion")
+            foreach (var item in (from item in this.document.Element("ShadowFlash").Elements("SourceVersions").Take(1).Elements("SourceVersion")
                                   select item))
             {
                 shadowFlash.SourceVersions.Add(item.Value);
