@@ -116,6 +116,9 @@ namespace DiagnosisFile_XML.XML_UI_MainForm
                    list.Element("DataViewSetText").Value = MainForms.DataViewSetText;
                    Old_MainForms.ExpertSysPageGroupText = list.Element("ExpertSysPageGroupText").Value;
                    list.Element("ExpertSysPageGroupText").Value = MainForms.ExpertSysPageGroupText;
+                   list.Element("DiagHome").Value = MainForms.DiaghomeText;
+                   list.Element("RunningText").Value = MainForms.RunningText;
+                   list.Element("ItemQueryText").Value = MainForms.ItemQueryText;
 
                 //对话框选项初始化
                    var results = from item in list.Elements("Tips").Elements() select item;
@@ -128,6 +131,8 @@ namespace DiagnosisFile_XML.XML_UI_MainForm
                        Old_MainForms.Tips.Add(result.Attribute("key").Value.ToString(), result.Value);
                        result.Value = MainForms.Tips[result.Attribute("key").Value];
                    }
+                   if (bo && !DiagXMLDecrypt.XMLEncrypt(xmlDocument, ref xmlDocument))
+                   { return -1; }
                    xmlDocument.Save(path);         
             }
             catch (Exception)
