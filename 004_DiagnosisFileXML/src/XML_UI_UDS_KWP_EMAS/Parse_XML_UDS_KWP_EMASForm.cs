@@ -160,6 +160,9 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EMAS
                 _UDS_KWPForm.EMASTiltItemDataFlashText = rootElement.Element("EMASTiltItemDataFlashText").Value;
                 rootElement.Element("EMASTiltItemDataFlashText").Value = _UDS_KWPForms.EMASTiltItemDataFlashText;
 
+                _UDS_KWPForm.EMASTiltItemChangePasswordText = rootElement.Element("EMASTiltItemChangePasswordText").Value;
+                rootElement.Element("EMASTiltItemChangePasswordText").Value = _UDS_KWPForms.EMASTiltItemChangePasswordText;
+
                 _UDS_KWPForm.EMASEngineInfoEngineNumberLabelControl1Text = rootElement.Element("EMASEngineInfoEngineNumberLabelControl1Text").Value;
                 rootElement.Element("EMASEngineInfoEngineNumberLabelControl1Text").Value = _UDS_KWPForms.EMASEngineInfoEngineNumberLabelControl1Text;
 
@@ -256,8 +259,14 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EMAS
                 _UDS_KWPForm.EMASHistorySimpleButton1Text = rootElement.Element("EMASHistorySimpleButton1Text").Value;
                 rootElement.Element("EMASHistorySimpleButton1Text").Value = _UDS_KWPForms.EMASHistorySimpleButton1Text;
 
+                _UDS_KWPForm.EMASHistoryVersionText = rootElement.Element("EMASHistoryVersionText").Value;
+                rootElement.Element("EMASHistoryVersionText").Value = _UDS_KWPForms.EMASHistoryVersionText;
+
                 _UDS_KWPForm.AlertCaptionText = rootElement.Element("AlertCaptionText").Value;
                 rootElement.Element("AlertCaptionText").Value = _UDS_KWPForms.AlertCaptionText;
+
+                _UDS_KWPForm.PinChooseText = rootElement.Element("PinChooseText").Value;
+                rootElement.Element("PinChooseText").Value = _UDS_KWPForms.PinChooseText;
 
                 // Tips are driven by what the file contains, not by the caller's dictionary. Only
                 // keys already present in the file are written, and extra keys in the caller's
