@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace DiagnosisFile_XML.XML_Link_14230_2
@@ -30,8 +31,8 @@ namespace DiagnosisFile_XML.XML_Link_14230_2
             // even when P3 alone was read.
             try
             {
-                ISO14230headerParas.P3 = Convert.ToDouble(rootElement.Element("TimerParameterP3").Value);
-                ISO14230headerParas.P4 = Convert.ToDouble(rootElement.Element("TimerParameterP4").Value);
+                ISO14230headerParas.P3 = Convert.ToDouble(rootElement.Element("TimerParameterP3").Value, CultureInfo.InvariantCulture);
+                ISO14230headerParas.P4 = Convert.ToDouble(rootElement.Element("TimerParameterP4").Value, CultureInfo.InvariantCulture);
             }
             catch
             {
