@@ -85,8 +85,8 @@ namespace DiagnosisFile_XML.XML_DataCollection
                         {
                             // This is a substring test on the caller's version, so an entry "V1"
                             // also matches "V1.2"; an empty entry, as left by a trailing ';',
-                            // matches any version.
-                            if (version.Contains(str[j].Trim()))//如果可以这个app版本则跳出内层for
+                            // is skipped.
+                            if (str[j].Trim() != "" && version.Contains(str[j].Trim()))//如果可以这个app版本则跳出内层for
                             {
                                 dataflow = versions[i];//dataflow及为app版本对应的dataflow
                                 // This break leaves only the inner loop over the split entries.
