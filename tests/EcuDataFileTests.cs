@@ -337,7 +337,7 @@ namespace Diagnosis.Tests
                 XElement Param(string name) => E("Parameter", "name=" + name + " flag=0100 " + CalParameter.Replace("MemorySize=2", "MemorySize=16"));
                 XElement Version(string versions, string name) => E("Version", "version=" + versions,
                     new XElement("VersionMatch", Param(name + "Match")), new XElement("EEPErase", Param(name + "Erase"), Param(name + "Erase2")), new XElement("EEPResult", Param(name + "Result")));
-                string path = folder.Xml("EEPErase.xml", new XElement("diagsmart", Version("SW1;SW2", "A"), Version("SW3", "B")));
+                string path = folder.Xml("EEPErase.xml", new XElement("diagsmart", Version("SW1;SW2", "A"), Version("SW3", "B"), Version("SW4;", "C")));
 
                 ParseEEPEraseXML parser = new ParseEEPEraseXML();
                 EEPEraseVersion version = null;
@@ -362,7 +362,8 @@ namespace Diagnosis.Tests
                     E("Version", "version=SW1 CalibrationType=EEPROM UpLoadPath=up.bin AddressOffset=",
                         E("Parameter", "name=Odometer flag=0100 " + CalParameter, "0"), E("Parameter", "name=Hours flag=0200;0201 " + CalParameter, "0")),
                     E("Version", "version=SW2 CalibrationType=FLASH UpLoadPath=up.bin AddressOffset=8000",
-                        E("Parameter", "name=Mileage flag=8100 " + CalParameter.Replace("flagType=ID", "flagType=ADDRESS"), "0"))));
+                        E("Parameter", "name=Mileage flag=8100 " + CalParameter.Replace("flagType=ID", "flagType=ADDRESS"), "0")),
+                    E("Version", "version=SW3; CalibrationType=EEPROM UpLoadPath=up.bin AddressOffset=")));
 
                 ParseInforReserve parser = new ParseInforReserve();
                 InforReseve infor = null;
@@ -382,7 +383,8 @@ namespace Diagnosis.Tests
                 string path = folder.Xml("Collection.xml", new XElement("diagsmart",
                     E("Version", "version=SW1 readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=a.a2l", E("Var", "readby=ADDRESS", T("NAME=nEng FLAG=0"))),
                     E("Version", "version=SW2;SW3 readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=b.a2l",
-                        E("Var", "readby=ADDRESS", T("NAME=nEng FLAG=0")), E("Var", "readby=ADDRESS", T("NAME=tCoolant FLAG=0")), E("Var", "readby=ADDRESS", T("NAME=stGear FLAG=0")))));
+                        E("Var", "readby=ADDRESS", T("NAME=nEng FLAG=0")), E("Var", "readby=ADDRESS", T("NAME=tCoolant FLAG=0")), E("Var", "readby=ADDRESS", T("NAME=stGear FLAG=0"))),
+                    E("Version", "version=SW4; readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=c.a2l")));
 
                 ParseDataCollection parser = new ParseDataCollection();
                 DataFlowVersion dataFlow = null;
