@@ -266,7 +266,10 @@ namespace DiagnosisFile_XML.XML_Adapter
                 // document, so the file is not left decrypted on disk.
                 if (_decode)
                 {
-                    DiagXMLDecrypt.XMLEncrypt(_xdoc, ref _doc);
+                    if (!DiagXMLDecrypt.XMLEncrypt(_xdoc, ref _doc))
+                    {
+                        return 255;
+                    }
                     _doc.Save(DocumentPath);
                 }
                 else
@@ -319,7 +322,10 @@ namespace DiagnosisFile_XML.XML_Adapter
                 if (_decode)
                 {
                     //加密
-                    DiagXMLDecrypt.XMLEncrypt(_xdoc, ref _doc);
+                    if (!DiagXMLDecrypt.XMLEncrypt(_xdoc, ref _doc))
+                    {
+                        return 255;
+                    }
                     _doc.Save(DocumentPath);
                 }
                 else
@@ -410,7 +416,10 @@ namespace DiagnosisFile_XML.XML_Adapter
                 if (_decode)
                 {
                     //加密
-                    DiagXMLDecrypt.XMLEncrypt(_xdoc, ref _doc);
+                    if (!DiagXMLDecrypt.XMLEncrypt(_xdoc, ref _doc))
+                    {
+                        return 255;
+                    }
                     _doc.Save(DocumentPath);
                 }
                 else

@@ -70,7 +70,10 @@ namespace DiagnosisFile_XML.XML_Link_14230_2
                 // change.
                 if (isEncrypted)//加密
                 {
-                    DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc1, ref xdoc2);
+                    if (!DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc1, ref xdoc2))
+                    {
+                        return -1;
+                    }
                     xdoc2.Save(path);
                 }
                 else

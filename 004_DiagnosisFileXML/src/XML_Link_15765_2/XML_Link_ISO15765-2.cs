@@ -98,7 +98,10 @@ namespace DiagnosisFile_XML.XML_Link_15765_2
                 XDocument xdoc2 = new XDocument();
                 if (isEncrypted)//加密
                 {
-                    DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc1, ref xdoc2);
+                    if (!DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc1, ref xdoc2))
+                    {
+                        return -1;
+                    }
                     xdoc2.Save(path);
                 }
                 else

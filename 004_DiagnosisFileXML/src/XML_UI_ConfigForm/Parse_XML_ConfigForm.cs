@@ -120,7 +120,10 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
                     // keeps its stored form.
                     if (en)
                     {
-                        DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref document);
+                        if (!DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref document))
+                        {
+                            return -1;
+                        }
                         document.Save(path);
                     }
                     else doc.Save(path);
@@ -231,7 +234,10 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
                     XDocument document = new XDocument();
                     if (en)
                     {
-                        DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref document);
+                        if (!DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref document))
+                        {
+                            return -1;
+                        }
                         document.Save(path);
                     }
                     else doc.Save(path);
@@ -281,7 +287,10 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
                 // The file is saved encrypted only when it was read encrypted.
                 if (en)
                 {
-                    DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref document);
+                    if (!DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref document))
+                    {
+                        return -1;
+                    }
                     document.Save(path);
                 }
                 else doc.Save(path);

@@ -204,7 +204,10 @@ namespace DiagnosisFile_XML.XML_UI_LoginForm
                 XDocument xd_Result = new XDocument();
                 if (bEncrypt)
                 {
-                    DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xd_LanguageENUS,ref xd_Result);
+                    if (!DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xd_LanguageENUS,ref xd_Result))
+                    {
+                        return -1;
+                    }
                     xd_Result.Save(path);
                 }
                 else

@@ -166,7 +166,10 @@ namespace DiagnosisFile_XML.XML_UI_MainForm
                 // file in plain text.
                 if (bo)
                 {
-                    DiagXMLDecrypt.XMLEncrypt(oldDoc, ref xmlDocument);
+                    if (!DiagXMLDecrypt.XMLEncrypt(oldDoc, ref xmlDocument))
+                    {
+                        return -1;
+                    }
                     xmlDocument.Save(path);
                 }
                 else
