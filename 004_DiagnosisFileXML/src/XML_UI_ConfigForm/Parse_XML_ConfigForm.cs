@@ -193,8 +193,9 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
                 query.Element("SoftwareConfigButton").Value = configForms.SoftwareConfigButton;
                 configForm.HardwareConfigButton = query.Element("HardwareConfigButton").Value;
                 query.Element("HardwareConfigButton").Value = configForms.HardwareConfigButton;
-                // HardwareUpdate, databack and driverPint are not written, so their file values
-                // stay as they are.
+                query.Element("HardwareUpdate").Value = configForms.HardwareUpdate;
+                query.Element("databack").Value = configForms.databack;
+                query.Element("driverPint").Value = configForms.driverPint;
                 configForm.ImportButton = query.Element("ImportButton").Value;
                 query.Element("ImportButton").Value = configForms.ImportButton;
                 var tips = from item in query.Elements("Tips").Elements() select item;

@@ -161,8 +161,6 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
         /// </summary>
         public string HardwareUpdate
         {
-            // HardwareUpdate, databack and driverPint are read by parsing but never written back
-            // by set_XML_ConfigForm.
             get { return hardwareUpdate; }
             set { hardwareUpdate = value; }
         }

@@ -141,6 +141,20 @@ namespace DiagnosisFile_XML.XML_UI_LoginForm
                 element.Element("LoginButton").Value = loginForms.LoginButton;
                 tempLoginForm.CancelButton = element.Element("CancelButton").Value;
                 element.Element("CancelButton").Value = loginForms.CancelButton;
+                element.Element("case1").Value = loginForms.case1;
+                element.Element("case2").Value = loginForms.case2;
+                element.Element("case3").Value = loginForms.case3;
+                element.Element("case4").Value = loginForms.case4;
+                element.Element("case5").Value = loginForms.case5;
+                element.Element("case6").Value = loginForms.case6;
+                element.Element("case7").Value = loginForms.case7;
+                element.Element("case8").Value = loginForms.case8;
+                element.Element("case9").Value = loginForms.case9;
+                element.Element("case10").Value = loginForms.case10;
+                element.Element("case11").Value = loginForms.case11;
+                element.Element("case12").Value = loginForms.case12;
+                element.Element("case13").Value = loginForms.case13;
+                element.Element("case15").Value = loginForms.case15;
 
 
                 // This is the same optional pair as in the reader. A missing element skips the

@@ -187,8 +187,23 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm
                     _UDS_KWPForm.DataTableColumn7 = "";
                 }
 
-                // The status texts and ExtendDTCButton or NoDtcText are not written, so their
-                // values in the file stay as they were.
+                // The status texts are optional as a group, as in parsing: a file without them is
+                // written without them.
+                try
+                {
+                    element.Element("MilStatusText").Value = _UDS_KWPForms.MilStatusText;
+                    element.Element("SvsStatusText").Value = _UDS_KWPForms.SvsStatusText;
+                    element.Element("MilOffMethodText").Value = _UDS_KWPForms.MilOffMethodText;
+                    element.Element("SvsOffMethodText").Value = _UDS_KWPForms.SvsOffMethodText;
+                    element.Element("CurrentDtcText").Value = _UDS_KWPForms.CurrentDtcText;
+                    element.Element("HisDtcText").Value = _UDS_KWPForms.HisDtcText;
+                    element.Element("UnconfirmCurrentDtcText").Value = _UDS_KWPForms.UnconfirmCurrentDtcText;
+                    element.Element("UnconfirmHisDtcText").Value = _UDS_KWPForms.UnconfirmHisDtcText;
+                    element.Element("DriveCycleText").Value = _UDS_KWPForms.DriveCycleText;
+                    element.Element("ExtendDTCButton").Value = _UDS_KWPForms.ExtendDTCButton;
+                    element.Element("NoDtcText").Value = _UDS_KWPForms.NoDtcText;
+                }
+                catch { }
                 _UDS_KWPForm.FreezeFrameDataTableColumn1 = element.Element("FreezeFrameDataTableColumn1").Value;
                 element.Element("FreezeFrameDataTableColumn1").Value = _UDS_KWPForms.FreezeFrameDataTableColumn1;
                 _UDS_KWPForm.FreezeFrameDataTableColumn2 = element.Element("FreezeFrameDataTableColumn2").Value;
