@@ -254,6 +254,10 @@ namespace DiagnosisFile_XML.XML_UI_ConfigForm
                         subDir.Add(h.Element("logo").Value);
                         configForm.Hardwares.Add(subDir);
                     }
+                    if (en && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+                    {
+                        return -1;
+                    }
                     doc.Save(path);
                 }
             }

@@ -90,7 +90,8 @@ namespace DiagnosisFile_XML.XML_UI_LoginForm
 
 
         /// <summary>
-        /// Overwrites the LandForm texts with those in loginForms and saves to the same path.
+        /// Overwrites the LandForm texts with those in loginForms and saves to the same path, in the
+        /// form it was read.
         /// logoPath and icon are read but never overwritten. tempLoginForm only gathers the old
         /// values and is not handed back.
         /// </summary>
@@ -101,7 +102,8 @@ namespace DiagnosisFile_XML.XML_UI_LoginForm
             try
             {
                 XDocument xd_LanguageENUS = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xd_LanguageENUS))
+                bool bEncrypt = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xd_LanguageENUS);
+                if (!bEncrypt)
                 {
                     xd_LanguageENUS = XDocument.Load(path);
                 }
@@ -182,6 +184,10 @@ namespace DiagnosisFile_XML.XML_UI_LoginForm
                 }
 
 
+                if (bEncrypt && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xd_LanguageENUS, ref xd_LanguageENUS))
+                {
+                    return -1;
+                }
                 xd_LanguageENUS.Save(path);
 
             }
