@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Xml.Linq;
@@ -264,6 +265,18 @@ namespace Diagnosis.Tests
                 Assert.Equal(new[] { "SLONG", "UBYTE", "LITTLE" }, new[] { fan.DATATYPE, version.Groups[1].DATATYPE, version.Groups[1].VALUEENDIAN });
                 Assert.Equal(new[] { "On", "Off" }, fan.Items.Select(i => i.Name));
                 Assert.Equal(new[] { "1", "4" }, new[] { fan.DataFlow_Parameters[0].Coefficients.Factor_b, fan.DataFlow_Parameters[0].Coefficients.Factor_f });
+                CultureInfo culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+                try
+                {
+                    Assert.Equal(0, parser.ParseIOTESTXML(path, out versions));
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
+                fan = versions.versions[0].Groups[0];
+                Assert.Equal(new[] { 0.5, -40 }, new[] { fan.Factor, fan.Offset });
 
                 fan.Name = "Radiator fan";
                 fan.Items[1].Name = "Stop";

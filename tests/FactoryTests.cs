@@ -100,6 +100,9 @@ namespace Diagnosis.Tests
                 string dll = Path.Combine(folder.Path, "UserDiagnosis.dll");
                 File.Copy(TestsDll, dll);
                 Assert.Equal("UserDiagnosis.UserDiagnosis", new UserDefinedDiagnosisFactory().Create("Ignored", dll).GetType().FullName);
+                string other = Path.Combine(folder.Path, "Other.dll");
+                File.Copy(TestsDll, other);
+                Assert.Equal("UserDiagnosis.UserDiagnosis", new UserDefinedDiagnosisFactory().Create("UserDiagnosis.UserDiagnosis", other).GetType().FullName);
             }
         }
 

@@ -78,6 +78,9 @@ namespace Diagnosis.Tests
             { typeof(DiagnosisFile_XML.XML_UI_RepairGuidForm.Parse_XML_RepairGuidForm), "RepairGuid" },
         };
 
+        /// <summary>The file references that the setters keep as they are in the file.</summary>
+        static readonly string[] KeptByTheSetters = { "LogoPath", "Icon", "Type", "Path", "PicturePath" };
+
         /// <summary>A file of one section: every element holds its own name and "-text", the lists hold two items, and two tips.</summary>
         public static XElement SectionFile(string section, params string[] without)
         {
@@ -160,7 +163,8 @@ namespace Diagnosis.Tests
                         }
                     }
                     Assert.True((int)set.Invoke(null, new[] { path, texts }) == 0, form.Key.Name + " wrote");
-                    Parse(parse, path, "-new");
+                    object written = Parse(parse, path, "-new");
+                    Assert.Empty(Members(written).Where(m => m.Value is string text && text.EndsWith("-text")).Select(m => m.Key).Except(KeptByTheSetters));
                 }
             }
         }

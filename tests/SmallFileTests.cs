@@ -99,6 +99,12 @@ namespace Diagnosis.Tests
                 Assert.Equal(new[] { "Center", "Two" }, new[] { diagHome.DiagCenterButton, diagHome.Tips["b"] });
                 Assert.Equal(0, Parse_XML_DiagHome.Write_XML_ConfigForm_SelectedAdapter(home, "A2"));
                 Assert.Equal("A2", XDocument.Load(home).Root.Element("SystemConfiguration").Element("AdapterTypeRemindText").Value);
+                string encrypted = DiagSettingFile.WriteEncrypted(folder, DiagSettingFile.Write(folder), "HomeE.xml", XDocument.Load(home));
+                XDocument setting = XDocument.Load("DiagSetting.xml");
+                setting.Root.Element("Functions").Element("Public").Value = "not a key";
+                setting.Save("DiagSetting.xml");
+                Assert.Equal(-1, Parse_XML_DiagHome.Write_XML_ConfigForm_SelectedAdapter(encrypted, "A3"));
+                Assert.Equal(0, Parse_XML_DiagHome.parse_XML_ConfigForm(encrypted, out diagHome));
 
                 string menu = folder.Xml("Menu.xml", new XElement("Function", new XElement("Menu", T("Summary WizardMode LearningMode PhomenMode ECUItemNumText ECUDiagPositionText EngNumText QueryButton"), Tips("a=One b=Two"))));
                 StructIntelDiagMenu titles;
@@ -210,6 +216,8 @@ namespace Diagnosis.Tests
                     new XElement("SourceVersions", T("SourceVersion=S1 SourceVersion=S2")))), out flash);
                 Assert.Equal(new[] { "flash.xml", "2", "a.hex" }, new[] { flash.FlashSettingPath, flash.optionselection, flash.FilePath });
                 Assert.Equal(new[] { "S1", "S2" }, flash.SourceVersions);
+                new parse_ShadowFlash(folder.Xml("NoSource.xml", new XElement("ShadowFlash", E("FlashSettingPath", "optionselection=2", "flash.xml"), new XElement("FilePath", "a.hex"))), out flash);
+                Assert.Empty(flash.SourceVersions);
 
                 struct_ShadowReadFileVersion read;
                 new parse_ShadowReadFileVersion(folder.Xml("Read.xml", new XElement("diagsmart",
@@ -258,6 +266,8 @@ namespace Diagnosis.Tests
                 Assert.Equal(new[] { "V1", "V2" }, read.DataFileVersionList.Select(v => v.Version));
                 Assert.Equal(new[] { "a.bin", "b.bin" }, read.DataFileVersionList[0].DataFileList);
                 Assert.Equal(new[] { "3" }, read.DataFileVersionList[1].OrderNumberList);
+                Assert.Equal(4, new parse_FastGetData(path, out read).SetConfigSelected(path, data));
+                Assert.Contains("EncryptedData", File.ReadAllText(path));
             }
         }
 

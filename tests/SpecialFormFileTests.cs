@@ -140,6 +140,9 @@ namespace Diagnosis.Tests
                     Assert.DoesNotContain(">A2<", File.ReadAllText(path));
                     Assert.Equal(0, Parse_XML_ConfigForm.parse_XML_ConfigForm(path, out form));
                     Assert.Equal(new[] { "Configure", "changed", "A2", "A1" }, new[] { form.ConfigButton, form.Tips["T1"], form.AdapterTypeRemindText, form.Hardwares[0][0] });
+                    form.ConfigButton = "Setup";
+                    Assert.Equal(0, Parse_XML_ConfigForm.set_XML_ConfigForm(path, form));
+                    Assert.DoesNotContain("Setup", File.ReadAllText(path));
                 }
                 finally
                 {
@@ -189,6 +192,11 @@ namespace Diagnosis.Tests
                 XML_MainForm mainForm;
                 Assert.Equal(0, Parse_XML_MainForm.parse_XML_MainForm(main, out mainForm));
                 Assert.Equal("3.0", mainForm.Version);
+                mainForm.RunningText = "Running now";
+                Assert.Equal(0, Parse_XML_MainForm.set_XML_MainForm(main, mainForm));
+                Assert.DoesNotContain("Running now", File.ReadAllText(main));
+                Assert.Equal(0, Parse_XML_MainForm.parse_XML_MainForm(main, out mainForm));
+                Assert.Equal("Running now", mainForm.RunningText);
             }
         }
 
