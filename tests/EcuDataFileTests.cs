@@ -16,7 +16,7 @@ using VelmeFen.Redevelopment.BusinessLayer.ECU.Support;
 using VelmeFen.Redevelopment.BusinessLayer.ECU.Support.DataFlow;
 using Xunit;
 using ZENLELIX.Model;
-using static Diagnosis.Tests.X;
+using static Diagnosis.Tests.XmlInput;
 
 namespace Diagnosis.Tests
 {
@@ -33,9 +33,9 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 RSACryptoServiceProvider rsa = DiagSettingFile.Write(folder);
-                XElement Version(string v) => E("Version", "version=" + v + " FLAG=F190 readby=22 ConvertMethod=ASCII ENDIAN4FLAG=BIG ENDIAN4INFO=BIG",
-                    E("Para", "readby=22", T("NAME=VIN ConvertMethod=ASCII EndBit=135 FLAG=F190 StartBit=0 UNIT=-")),
-                    E("Para", "readby=22", T("NAME=Software ConvertMethod=ASCII EndBit=63 FLAG=F195 StartBit=0")));
+                XElement Version(string v) => Element("Version", "version=" + v + " FLAG=F190 readby=22 ConvertMethod=ASCII ENDIAN4FLAG=BIG ENDIAN4INFO=BIG",
+                    Element("Para", "readby=22", TextElements("NAME=VIN ConvertMethod=ASCII EndBit=135 FLAG=F190 StartBit=0 UNIT=-")),
+                    Element("Para", "readby=22", TextElements("NAME=Software ConvertMethod=ASCII EndBit=63 FLAG=F195 StartBit=0")));
                 string path = DiagSettingFile.WriteEncrypted(folder, rsa, "ECUInfo.xml", new XDocument(new XElement("ECUInfo", Version("V1"), Version("V2"))));
 
                 Parse_Analyse_XML parser = new Parse_Analyse_XML();
@@ -59,10 +59,10 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Dtc(string flag) => E("TableDTC", "", T("FLAG=" + flag + " Degree=1 DESCRIPTION=Sensor FIXSERVICE=Replace Reason=Open Result=Stall METHOD=Check METHODAttentions=Care RelatedDataFlow=Speed PicturePath=a.png RelatedDepartment=Engine RelatedCase=Case"));
-                XElement frame = E("TableFreezeFrame", "", T("DataType=UWORD Unit=rpm Description=Speed StartBit=0 EndBit=15 Factor=1 Offset=0"));
+                XElement Dtc(string flag) => Element("TableDTC", "", TextElements("FLAG=" + flag + " Degree=1 DESCRIPTION=Sensor FIXSERVICE=Replace Reason=Open Result=Stall METHOD=Check METHODAttentions=Care RelatedDataFlow=Speed PicturePath=a.png RelatedDepartment=Engine RelatedCase=Case"));
+                XElement frame = Element("TableFreezeFrame", "", TextElements("DataType=UWORD Unit=rpm Description=Speed StartBit=0 EndBit=15 Factor=1 Offset=0"));
                 string path = folder.Xml("DTC.xml", new XElement("DTC",
-                    E("Version", "version=V1 FLAG=F190 readby=19 freezeReadby=1904 ENDIAN4FLAG=BIG ENDIAN4DTC=BIG flagType=ID ConvertMethod=HEX", frame, new XElement(frame), Dtc("P0100"), Dtc("P0200"))));
+                    Element("Version", "version=V1 FLAG=F190 readby=19 freezeReadby=1904 ENDIAN4FLAG=BIG ENDIAN4DTC=BIG flagType=ID ConvertMethod=HEX", frame, new XElement(frame), Dtc("P0100"), Dtc("P0200"))));
 
                 Parse_Analyse_XML parser = new Parse_Analyse_XML();
                 ZENLELIX_Parse_DTC dtc = null;
@@ -88,10 +88,10 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Item(string name) => E("Item", "", T("Name=" + name + " Value=01 Time=100 TransmitNumber=1 Length=1"));
+                XElement Item(string name) => Element("Item", "", TextElements("Name=" + name + " Value=01 Time=100 TransmitNumber=1 Length=1"));
                 string path = folder.Xml("IO.xml", new XElement("diagsmart",
-                    E("Version", "ConvertMethod=HEX ENDIAN4FLAG=BIG ENDIAN4IOCONTROLL=BIG FLAG=F190 readby=22 version=V1",
-                        E("IOControlGROUP", "type=SWITCH readby=2F flag=0x0101 name=Fan factor=1 offset=0 startBit=0 endBit=7 description=Cooling image=fan.png flag4Read=0102 unit=- subFunc=03", Item("On"), Item("Off")))));
+                    Element("Version", "ConvertMethod=HEX ENDIAN4FLAG=BIG ENDIAN4IOCONTROLL=BIG FLAG=F190 readby=22 version=V1",
+                        Element("IOControlGROUP", "type=SWITCH readby=2F flag=0x0101 name=Fan factor=1 offset=0 startBit=0 endBit=7 description=Cooling image=fan.png flag4Read=0102 unit=- subFunc=03", Item("On"), Item("Off")))));
 
                 ZENLELIX_Parse_IO io = null;
                 Assert.Equal(0, new Parse_Analyse_XML().ParseIOTest(path, ref io));
@@ -108,9 +108,9 @@ namespace Diagnosis.Tests
             {
                 string path = folder.Xml("Config.xml", new XElement("StandardProtocolECUCONFIG",
                     new XElement("ISO14229",
-                        new XElement("DTCCONFIG", T("DTCSTATUSMASK=FF FLAGEND=3 FLAGSTART=1 LENGTH=4 MODE=02 SECURITYACCESSDATARECORD=00 SESSION=03"),
-                            E("State", "START=4 Length=1", E("Description", "value=01", "Test failed"), E("Description", "value=08", "Confirmed"))),
-                        new XElement("CLEARDTCCONFIG", T("SESSION=01 MODE=14 GROUPDTC=FFFFFF")))));
+                        new XElement("DTCCONFIG", TextElements("DTCSTATUSMASK=FF FLAGEND=3 FLAGSTART=1 LENGTH=4 MODE=02 SECURITYACCESSDATARECORD=00 SESSION=03"),
+                            Element("State", "START=4 Length=1", Element("Description", "value=01", "Test failed"), Element("Description", "value=08", "Confirmed"))),
+                        new XElement("CLEARDTCCONFIG", TextElements("SESSION=01 MODE=14 GROUPDTC=FFFFFF")))));
 
                 ZENLELIX_Parse_ProConfig config = null;
                 Assert.Equal(0, new Parse_Analyse_XML().ParseProConfig(path, ref config));
@@ -125,11 +125,11 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Row(string name, string end, params XElement[] more) => E("Table_Local_DataFlow_ECUTemplate", "readby=22",
-                    T("FLAG=F40C StartBit=0 EndBit=" + end + " NAME=" + name + " UNIT=rpm DATATYPE=UWORD COMPU_METHOD=LINEAR COMPU_PARAMS=1 MAXVALUE=8000 MINVALUE=0 Description=Engine"), more);
+                XElement Row(string name, string end, params XElement[] more) => Element("Table_Local_DataFlow_ECUTemplate", "readby=22",
+                    TextElements("FLAG=F40C StartBit=0 EndBit=" + end + " NAME=" + name + " UNIT=rpm DATATYPE=UWORD COMPU_METHOD=LINEAR COMPU_PARAMS=1 MAXVALUE=8000 MINVALUE=0 Description=Engine"), more);
                 string path = folder.Xml("DataFlow.xml", new XElement("diagsmart",
-                    E("Version", "version=V1", Row("Old", "7")),
-                    E("Version", "version=V2", Row("Speed", "15", T("Level=2 GroupName=Engine")), Row("Load", "7"))));
+                    Element("Version", "version=V1", Row("Old", "7")),
+                    Element("Version", "version=V2", Row("Speed", "15", TextElements("Level=2 GroupName=Engine")), Row("Load", "7"))));
 
                 Parse_Analyse_XML parser = new Parse_Analyse_XML();
                 List<DataFlow_Parameter> parameters = null;
@@ -148,7 +148,7 @@ namespace Diagnosis.Tests
                 Assert.Equal("Old", Assert.Single(parameters).NAME);
                 Assert.Equal(4, parser.ParseDataFlow(System.IO.Path.Combine(folder.Path, "missing.xml"), "V1", ref parameters));
 
-                string named = folder.Xml("Named.xml", new XElement("diagsmart", E("Version", "version=A", Row("Old", "7")), E("SWVersion", "version=B", Row("New", "7"))));
+                string named = folder.Xml("Named.xml", new XElement("diagsmart", Element("Version", "version=A", Row("Old", "7")), Element("SWVersion", "version=B", Row("New", "7"))));
                 Assert.Equal(0, parser.ParseDataFlow(named, "B", ref parameters));
                 Assert.Equal("New", Assert.Single(parameters).NAME);
             }
@@ -159,18 +159,18 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Para(string name) => new XElement("para", T("readby=22 key=K1 flag=F40C name=" + name + " COMPUTERMETHOD=LINEAR startBit=0 endBit=15 unit=rpm Description=Speed MINVALUE=0 MAXVALUE=8000 LIMITVALUE=700 ParameterMemorySize=2 dataType=UWORD"),
-                    new XElement("COMPU_PARAMS", new XElement("root", new XElement("NUMERATOR", T("V0=0 V1=1 V2=0")), new XElement("DENOMINATOR", T("V0=0 V1=0 V2=1")))));
-                XElement Group(string name) => E("Group", "name=" + name + " key=G SCRType=1 RoutineID=0201 InjComp InjChar Hint0 Hint1 Hint2 Hint3 Hint4 Hint5 NotActive TestEnd TestConditonNotMeet TestConditonMeet SpeedShow MeanSpeedShow TestConditonJudge StartIns1 StartIns2",
-                    E("ServiceTestTimeCali", "ENDIAN=LITTLE name=Time key=T ParameterType=VALUE flag=0100 MemorySize=2 ConvertType=HEX defaultValue=10 flagType=ID factor=1 offset=0 value=10 offset1=0 factor1=1 dataType1=UWORD value1=0 record=0 EOL=false unit=s length=2 dataType=UWORD description=Duration BlockSize=8 image"),
-                    E("ServiceTestItem", "name=Cylinder1 flag=01 flag4=01 flag6=01",
-                        E("Condition", "name=Speed key=C readby=22 LID=F40C flag=F40C startBit=0 endBit=15 unit=rpm factor=1 offset=0 dataType=UWORD MINVALUE=600 MAXVALUE=900 LIMITVALUE=800 ParameterMemorySize=2 Description=Idle"),
-                        E("output", "name=Result LIMITVALUE=5 Description=Deviation"),
-                        E("ConditionCheck", "Status=1 LIMITVALUE=1 Description=Warm"),
+                XElement Para(string name) => new XElement("para", TextElements("readby=22 key=K1 flag=F40C name=" + name + " COMPUTERMETHOD=LINEAR startBit=0 endBit=15 unit=rpm Description=Speed MINVALUE=0 MAXVALUE=8000 LIMITVALUE=700 ParameterMemorySize=2 dataType=UWORD"),
+                    new XElement("COMPU_PARAMS", new XElement("root", new XElement("NUMERATOR", TextElements("V0=0 V1=1 V2=0")), new XElement("DENOMINATOR", TextElements("V0=0 V1=0 V2=1")))));
+                XElement Group(string name) => Element("Group", "name=" + name + " key=G SCRType=1 RoutineID=0201 InjComp InjChar Hint0 Hint1 Hint2 Hint3 Hint4 Hint5 NotActive TestEnd TestConditonNotMeet TestConditonMeet SpeedShow MeanSpeedShow TestConditonJudge StartIns1 StartIns2",
+                    Element("ServiceTestTimeCali", "ENDIAN=LITTLE name=Time key=T ParameterType=VALUE flag=0100 MemorySize=2 ConvertType=HEX defaultValue=10 flagType=ID factor=1 offset=0 value=10 offset1=0 factor1=1 dataType1=UWORD value1=0 record=0 EOL=false unit=s length=2 dataType=UWORD description=Duration BlockSize=8 image"),
+                    Element("ServiceTestItem", "name=Cylinder1 flag=01 flag4=01 flag6=01",
+                        Element("Condition", "name=Speed key=C readby=22 LID=F40C flag=F40C startBit=0 endBit=15 unit=rpm factor=1 offset=0 dataType=UWORD MINVALUE=600 MAXVALUE=900 LIMITVALUE=800 ParameterMemorySize=2 Description=Idle"),
+                        Element("output", "name=Result LIMITVALUE=5 Description=Deviation"),
+                        Element("ConditionCheck", "Status=1 LIMITVALUE=1 Description=Warm"),
                         Para("Speed"), Para("Load"),
-                        E("RequestRoutineResult", "name=Result readby=31 RoutineID=0201 qSCR=03 sSCR=01")));
+                        Element("RequestRoutineResult", "name=Result readby=31 RoutineID=0201 qSCR=03 sSCR=01")));
                 string path = folder.Xml("ServiceTest.xml", new XElement("diagsmart",
-                    E("Version", "version=V1 name=Injector readby=22 FLAG=F190 ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=BIG ENDIAN4IOCONTROLL=BIG A2LPath=a.a2l EOLPath=e.eol", Group("Balance"), Group("Cutout"))));
+                    Element("Version", "version=V1 name=Injector readby=22 FLAG=F190 ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=BIG ENDIAN4IOCONTROLL=BIG A2LPath=a.a2l EOLPath=e.eol", Group("Balance"), Group("Cutout"))));
 
                 ParseServiceTest parser = new ParseServiceTest();
                 ParseServiceTest result;
@@ -206,15 +206,15 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Group(string name, params object[] content) => E("Group", "type=LIST name=" + name + " description=Limits image default=0 key=K Remark=R", content);
+                XElement Group(string name, params object[] content) => Element("Group", "type=LIST name=" + name + " description=Limits image default=0 key=K Remark=R", content);
                 string path = folder.Xml("Calibration.xml", new XElement("diagsmart",
-                    E("Version", "version=V1 CalibrationType=EEPROM UpLoadPath=up.bin Length=100 FLAG=F190 DataType=HEX ECUType=EMS flagType=ID ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=BIG A2LPath=a.a2l EOLPath=e.eol DisplayStyle=Table AddOffsetLength=0 Sequence=1 AddressOffset=0",
-                        E("Calibration", "module=Engine Role=1,2",
-                            E("Function", "name=Idle description=Idle image",
-                                Group("Speeds", E("Parameters", "type=VALUE key=P",
-                                    E("Parameter", "name=Target flag=0100;0101 " + CalParameter, "750"),
-                                    E("Parameter", "name=Bit ParameterType=BIT Startbit=0 Endbit=3 flag=0102 " + CalParameter.Replace("ParameterType=VALUE ", ""), "1"),
-                                    Group("Nested", E("Parameters", "type=VALUE key=Q", E("Parameter", "name=Max flag=0103 " + CalParameter, "900"))))))))));
+                    Element("Version", "version=V1 CalibrationType=EEPROM UpLoadPath=up.bin Length=100 FLAG=F190 DataType=HEX ECUType=EMS flagType=ID ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=BIG A2LPath=a.a2l EOLPath=e.eol DisplayStyle=Table AddOffsetLength=0 Sequence=1 AddressOffset=0",
+                        Element("Calibration", "module=Engine Role=1,2",
+                            Element("Function", "name=Idle description=Idle image",
+                                Group("Speeds", Element("Parameters", "type=VALUE key=P",
+                                    Element("Parameter", "name=Target flag=0100;0101 " + CalParameter, "750"),
+                                    Element("Parameter", "name=Bit ParameterType=BIT Startbit=0 Endbit=3 flag=0102 " + CalParameter.Replace("ParameterType=VALUE ", ""), "1"),
+                                    Group("Nested", Element("Parameters", "type=VALUE key=Q", Element("Parameter", "name=Max flag=0103 " + CalParameter, "900"))))))))));
 
                 Calibrations reader = new Calibrations();
                 Calibrations calibrations;
@@ -243,14 +243,14 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Item(string name) => E("IOControlITEM", "type=SWITCH", T("Name=" + name + " Value=01 Length=1 Time=100 TransmitNumber=1"));
-                XElement dataFlow = E("Table_Local_DataFlow_ECUTemplate", "condition=1 scalecondition=1 readby=22",
-                    T("NAME=Speed FLAG=F40C StartBit=0 EndBit=15 UNIT=rpm COMPU_METHOD=LINEAR DATATYPE=UWORD MINVALUE=0 MAXVALUE=8000 Description=Engine"),
-                    new XElement("COMPU_PARAMS", new XElement("root", new XElement("NUMERATOR", T("a=0 b=1 c=0")), new XElement("DENOMINATOR", T("d=0 e=0 f=4")))));
+                XElement Item(string name) => Element("IOControlITEM", "type=SWITCH", TextElements("Name=" + name + " Value=01 Length=1 Time=100 TransmitNumber=1"));
+                XElement dataFlow = Element("Table_Local_DataFlow_ECUTemplate", "condition=1 scalecondition=1 readby=22",
+                    TextElements("NAME=Speed FLAG=F40C StartBit=0 EndBit=15 UNIT=rpm COMPU_METHOD=LINEAR DATATYPE=UWORD MINVALUE=0 MAXVALUE=8000 Description=Engine"),
+                    new XElement("COMPU_PARAMS", new XElement("root", new XElement("NUMERATOR", TextElements("a=0 b=1 c=0")), new XElement("DENOMINATOR", TextElements("d=0 e=0 f=4")))));
                 string path = folder.Xml("IOTest.xml", new XElement("diagsmart",
-                    E("Version", "version=V1;V2 readby=22 FLAG=F190;F191 ConvertMethod=ASCII ENDIAN4IOCONTROLL=BIG ENDIAN4FLAG=LITTLE",
-                        E("Group", "type=SWITCH readby=2F subFunc=03 flag=0x22F1 flag4Read=22F2 name=Fan description=Cooling image unit=- factor=0.5 offset=-40 startBit=0 endBit=7", Item("On"), Item("Off"), dataFlow),
-                        E("Group", "type=VALUE readby=2F subFunc=03 flag=0101 flag4Read=0101 name=Valve description=EGR image unit=% factor=1 offset=0 startBit=0 endBit=7 DATATYPE=ubyte MAXVALUE=100 MINVALUE=0 VALUEENDIAN=little", Item("Set")))));
+                    Element("Version", "version=V1;V2 readby=22 FLAG=F190;F191 ConvertMethod=ASCII ENDIAN4IOCONTROLL=BIG ENDIAN4FLAG=LITTLE",
+                        Element("Group", "type=SWITCH readby=2F subFunc=03 flag=0x22F1 flag4Read=22F2 name=Fan description=Cooling image unit=- factor=0.5 offset=-40 startBit=0 endBit=7", Item("On"), Item("Off"), dataFlow),
+                        Element("Group", "type=VALUE readby=2F subFunc=03 flag=0101 flag4Read=0101 name=Valve description=EGR image unit=% factor=1 offset=0 startBit=0 endBit=7 DATATYPE=ubyte MAXVALUE=100 MINVALUE=0 VALUEENDIAN=little", Item("Set")))));
 
                 ParseIOTEST parser = new ParseIOTEST();
                 IOTestVersions versions;
@@ -293,9 +293,9 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 string path = folder.Xml("Upload.xml", new XElement("diagsmart",
-                    E("Version", "version=V1 Length=200 FLAG=F190 DataType=HEX ECUType=EMS flagType=ID ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=LITTLE",
-                        E("Block", "StartAddress=1000 EndAddress=10FF LengthPerBlock=80 EOLAreas=0 RequestLength=4 LengthTransmit=2 AddExchange=1 FileSave=a.bin"),
-                        E("Block", "StartAddress=2000 EndAddress=20FF LengthPerBlock=80 EOLAreas=0 RequestLength=4 FileSave=b.bin"))));
+                    Element("Version", "version=V1 Length=200 FLAG=F190 DataType=HEX ECUType=EMS flagType=ID ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=LITTLE",
+                        Element("Block", "StartAddress=1000 EndAddress=10FF LengthPerBlock=80 EOLAreas=0 RequestLength=4 LengthTransmit=2 AddExchange=1 FileSave=a.bin"),
+                        Element("Block", "StartAddress=2000 EndAddress=20FF LengthPerBlock=80 EOLAreas=0 RequestLength=4 FileSave=b.bin"))));
 
                 UPloads uploads = new UPloads();
                 Assert.Equal(0, new UPloads().LoadAnalyseConfig(path, ref uploads));
@@ -312,21 +312,21 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Cal(string name) => E("Parameter", "name=" + name + " description flagType=ID flag=0100 dataType=HEX dataLength=1 lengthType=BYTE convertMethod=HEX factor=1 offset=0 value=01");
-                XElement Read(string name) => new XElement("Parameter", T("name=" + name + " description flagType=ID flag=F40C dataType=UWORD dataLength=2 lengthType=BYTE convertMethod=LINEAR factor=1 offset=0 unit=rpm"));
-                XElement Write(string name) => new XElement("Parameter", T("name=" + name + " description flagType=ID flag=0200 dataType=HEX dataLength=1 lengthType=BYTE convertMethod=HEX factor=1 offset=0 value=00"));
+                XElement Cal(string name) => Element("Parameter", "name=" + name + " description flagType=ID flag=0100 dataType=HEX dataLength=1 lengthType=BYTE convertMethod=HEX factor=1 offset=0 value=01");
+                XElement Read(string name) => new XElement("Parameter", TextElements("name=" + name + " description flagType=ID flag=F40C dataType=UWORD dataLength=2 lengthType=BYTE convertMethod=LINEAR factor=1 offset=0 unit=rpm"));
+                XElement Write(string name) => new XElement("Parameter", TextElements("name=" + name + " description flagType=ID flag=0200 dataType=HEX dataLength=1 lengthType=BYTE convertMethod=HEX factor=1 offset=0 value=00"));
                 string path = folder.Xml("SelfLearning.xml", new XElement("diagsmart",
-                    E("Version", "version=V1 CalibrationType=EEPROM UpLoadPath=up.bin Length=10 FLAG=F190 DataType=HEX ECUType=EMS flagType=ID ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=BIG A2LPath=a.a2l EOLPath=e.eol",
-                        E("Learn", "module=Throttle StartBtnCmd=Start ContinueBtnCmd=Continue StopBtnCmd=Stop SaveBtnCmd=Save Icon=t.png",
+                    Element("Version", "version=V1 CalibrationType=EEPROM UpLoadPath=up.bin Length=10 FLAG=F190 DataType=HEX ECUType=EMS flagType=ID ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=BIG A2LPath=a.a2l EOLPath=e.eol",
+                        Element("Learn", "module=Throttle StartBtnCmd=Start ContinueBtnCmd=Continue StopBtnCmd=Stop SaveBtnCmd=Save Icon=t.png",
                             new XElement("BtnCmd",
                                 new XElement("Initial", new XElement("Parameters", Cal("Reset"), Cal("Unlock"))),
                                 new XElement("Start", new XElement("Parameters", Cal("Go"))),
-                                E("Save", "type=EOLFlash startAddress=1000 upLoadBlockSize=80 downLoadBlockSize=80 requestLength=4 fileSave=t.bin ramStartAddress=2000",
+                                Element("Save", "type=EOLFlash startAddress=1000 upLoadBlockSize=80 downLoadBlockSize=80 requestLength=4 fileSave=t.bin ramStartAddress=2000",
                                     new XElement("ReadParameters", Read("Position")), new XElement("WriteParameters", Write("Learned")))),
                             new XElement("Display", new XElement("Parameters", Read("Position"), Read("Speed"))),
-                            new XElement("Prompt", E("Parameters", "display=true", Read("Position")),
-                                new XElement("PromptMessage", new XElement("Message", T("st=1 LockDisp=true btn=Stop btnCmd=Stop display=Learning description=Wait"))))),
-                        E("Learn", "module=Idle StartBtnCmd=Start ContinueBtnCmd=Continue StopBtnCmd=Stop SaveBtnCmd=Save Icon=i.png"))));
+                            new XElement("Prompt", Element("Parameters", "display=true", Read("Position")),
+                                new XElement("PromptMessage", new XElement("Message", TextElements("st=1 LockDisp=true btn=Stop btnCmd=Stop display=Learning description=Wait"))))),
+                        Element("Learn", "module=Idle StartBtnCmd=Start ContinueBtnCmd=Continue StopBtnCmd=Stop SaveBtnCmd=Save Icon=i.png"))));
 
                 SelfLearningController controller = new SelfLearningController();
                 Assert.Equal(0, controller.LoadAnalyseConfig(path));
@@ -347,8 +347,8 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Param(string name) => E("Parameter", "name=" + name + " flag=0100 " + CalParameter.Replace("MemorySize=2", "MemorySize=16"));
-                XElement Version(string versions, string name) => E("Version", "version=" + versions,
+                XElement Param(string name) => Element("Parameter", "name=" + name + " flag=0100 " + CalParameter.Replace("MemorySize=2", "MemorySize=16"));
+                XElement Version(string versions, string name) => Element("Version", "version=" + versions,
                     new XElement("VersionMatch", Param(name + "Match")), new XElement("EEPErase", Param(name + "Erase"), Param(name + "Erase2")), new XElement("EEPResult", Param(name + "Result")));
                 string path = folder.Xml("EEPErase.xml", new XElement("diagsmart", Version("SW1;SW2", "A"), Version("SW3", "B"), Version("SW4;", "C")));
 
@@ -372,11 +372,11 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 string path = folder.Xml("Reserve.xml", new XElement("diagsmart",
-                    E("Version", "version=SW1 CalibrationType=EEPROM UpLoadPath=up.bin AddressOffset=",
-                        E("Parameter", "name=Odometer flag=0100 " + CalParameter, "0"), E("Parameter", "name=Hours flag=0200;0201 " + CalParameter, "0")),
-                    E("Version", "version=SW2 CalibrationType=FLASH UpLoadPath=up.bin AddressOffset=8000",
-                        E("Parameter", "name=Mileage flag=8100 " + CalParameter.Replace("flagType=ID", "flagType=ADDRESS"), "0")),
-                    E("Version", "version=SW3; CalibrationType=EEPROM UpLoadPath=up.bin AddressOffset=")));
+                    Element("Version", "version=SW1 CalibrationType=EEPROM UpLoadPath=up.bin AddressOffset=",
+                        Element("Parameter", "name=Odometer flag=0100 " + CalParameter, "0"), Element("Parameter", "name=Hours flag=0200;0201 " + CalParameter, "0")),
+                    Element("Version", "version=SW2 CalibrationType=FLASH UpLoadPath=up.bin AddressOffset=8000",
+                        Element("Parameter", "name=Mileage flag=8100 " + CalParameter.Replace("flagType=ID", "flagType=ADDRESS"), "0")),
+                    Element("Version", "version=SW3; CalibrationType=EEPROM UpLoadPath=up.bin AddressOffset=")));
 
                 ParseInforReserve parser = new ParseInforReserve();
                 InforReseve infor = null;
@@ -394,10 +394,10 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 string path = folder.Xml("Collection.xml", new XElement("diagsmart",
-                    E("Version", "version=SW1 readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=a.a2l", E("Var", "readby=ADDRESS", T("NAME=nEng FLAG=0"))),
-                    E("Version", "version=SW2;SW3 readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=b.a2l",
-                        E("Var", "readby=ADDRESS", T("NAME=nEng FLAG=0")), E("Var", "readby=ADDRESS", T("NAME=tCoolant FLAG=0")), E("Var", "readby=ADDRESS", T("NAME=stGear FLAG=0"))),
-                    E("Version", "version=SW4; readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=c.a2l")));
+                    Element("Version", "version=SW1 readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=a.a2l", Element("Var", "readby=ADDRESS", TextElements("NAME=nEng FLAG=0"))),
+                    Element("Version", "version=SW2;SW3 readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=b.a2l",
+                        Element("Var", "readby=ADDRESS", TextElements("NAME=nEng FLAG=0")), Element("Var", "readby=ADDRESS", TextElements("NAME=tCoolant FLAG=0")), Element("Var", "readby=ADDRESS", TextElements("NAME=stGear FLAG=0"))),
+                    Element("Version", "version=SW4; readby=23 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG AddEX=0 ENDIAN4DATAFLOW=BIG A2LPath=c.a2l")));
 
                 ParseDataCollection parser = new ParseDataCollection();
                 DataFlowVersion dataFlow = null;
@@ -405,13 +405,13 @@ namespace Diagnosis.Tests
                 Assert.Equal(new[] { "nEng", "tCoolant", "stGear" }, dataFlow.Dataflows.Select(d => d.Name));
 
                 XDocument a2l = new XDocument(new XElement("NewDataSet",
-                    new XElement("measurement表", T("name=nEng address=0x7000 conversion=CM_rpm datatype=UWORD")),
-                    new XElement("measurement表", T("name=tCoolant address=7002 conversion=CM_temp datatype=SBYTE")),
-                    new XElement("characteristic表", T("name=stGear address=0x7004 conversion=CM_none deposit=Lay_u32")),
-                    new XElement("method表", T("name=CM_rpm unit=\"rpm\" constant_b=0.25 constant_c=0 constant_e=0 constant_f=1")),
-                    new XElement("method表", T("name=CM_temp unit=degC constant_b=1 constant_c=-40 constant_f=1")),
-                    new XElement("method表", T("name=CM_none COMPU_TAB_REF=Tab")),
-                    new XElement("layout表", T("name=Lay_u32 FNC_VALUES=ULONG"))));
+                    new XElement("measurement表", TextElements("name=nEng address=0x7000 conversion=CM_rpm datatype=UWORD")),
+                    new XElement("measurement表", TextElements("name=tCoolant address=7002 conversion=CM_temp datatype=SBYTE")),
+                    new XElement("characteristic表", TextElements("name=stGear address=0x7004 conversion=CM_none deposit=Lay_u32")),
+                    new XElement("method表", TextElements("name=CM_rpm unit=\"rpm\" constant_b=0.25 constant_c=0 constant_e=0 constant_f=1")),
+                    new XElement("method表", TextElements("name=CM_temp unit=degC constant_b=1 constant_c=-40 constant_f=1")),
+                    new XElement("method表", TextElements("name=CM_none COMPU_TAB_REF=Tab")),
+                    new XElement("layout表", TextElements("name=Lay_u32 FNC_VALUES=ULONG"))));
                 Assert.Equal(0, parser.ModifyParameters(a2l, ref dataFlow));
                 Calibration_Parameter speed = dataFlow.Dataflows[0], coolant = dataFlow.Dataflows[1], gear = dataFlow.Dataflows[2];
                 Assert.Equal(new[] { "7000", "UWORD", "2", "15", "rpm", "0.25" }, new[] { speed.Flag, speed.ParameterDataType, speed.ParameterMemorySize, speed.Endbit, speed.ParameterUnit, speed.Factor_b });

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Xml.Linq;
 using Xunit;
-using static Diagnosis.Tests.X;
+using static Diagnosis.Tests.XmlInput;
 
 namespace Diagnosis.Tests
 {
@@ -86,7 +86,7 @@ namespace Diagnosis.Tests
         {
             return new XElement("Function", new XElement(section,
                 Sections[section].Split(' ').Except(without).Select(name => new XElement(name, name + "-text")),
-                new[] { "QueryMethods", "Periods", "DestFormats" }.Select(list => new XElement(list, T("Item=first Item=second"))),
+                new[] { "QueryMethods", "Periods", "DestFormats" }.Select(list => new XElement(list, TextElements("Item=first Item=second"))),
                 section == "SplashScreenForm" ? null : Tips("T1=tip_one T2=tip_two")));
         }
 
@@ -176,7 +176,7 @@ namespace Diagnosis.Tests
             {
                 XElement Flat(string section, string elements) => new XElement("Function", new XElement(section,
                     elements.Split(' ').Select(name => new XElement(name, name + "-text")),
-                    E("Tips", "key=T1", "tip_one"), E("Tips", "key=T2", "tip_two"), new XElement("QueryMethods", "first"), new XElement("QueryMethods", "second")));
+                    Element("Tips", "key=T1", "tip_one"), Element("Tips", "key=T2", "tip_two"), new XElement("QueryMethods", "first"), new XElement("QueryMethods", "second")));
                 const string form = "AlertCaptionText A2LQueryButton A2LUploadButton A2LDownloadButton DcmQueryButton DcmUploadButton DcmDownloadButton DeleteButton RefreshButton ChangeButton DownloadButton UploadButton MassUploadButton SelectFolderButton BrowseFileButton ChooseText FileNameText VersionText DescriptionText CommentText";
                 string formPath = folder.Xml("Form.xml", Flat("Form", form));
                 Parse(typeof(DiagnosisFile_XML.XML_UI_EMASDcmManage.Parse_XML_EMASA2lManage).GetMethod("parse_XML_EMASA2lManageForm"), formPath, "-text");

@@ -13,7 +13,7 @@ using VelmeFen.Redevelopment.BusinessLayer;
 using VelmeFen.Redevelopment.BusinessLayer.HInterface;
 using Xunit;
 using ZENLELIX.Model;
-using static Diagnosis.Tests.X;
+using static Diagnosis.Tests.XmlInput;
 
 namespace Diagnosis.Tests
 {
@@ -24,18 +24,18 @@ namespace Diagnosis.Tests
     {
         static XElement Adapter(string name, string select, string standard, params object[] more)
         {
-            return E("DiagAdapter", "select=" + select + " name=" + name + " hardwareVersion=1.0 description=USB icon=" + name + ".png company=Workshop type=USB standard=" + standard + " class=Adapter" + name + " vid=0483 pid=5740",
-                new XElement("HardwareInterfaces", E("HardwareInterface", "type=OBD channelID=1 description=OBD select=true timeout=1000",
-                    E("Pin", "busrate=500000 number=6 class=CAN_H channel=1 description=High select=true passFilter=7E8"),
-                    E("Pin", "busrate=500000 number=14 class=CAN_L channel=1 description=Low select=true passFilter=7E8"))),
-                new XElement("DriverDLLs", E("DriverDLL", "path=" + name + ".dll version=2.1")), more);
+            return Element("DiagAdapter", "select=" + select + " name=" + name + " hardwareVersion=1.0 description=USB icon=" + name + ".png company=Workshop type=USB standard=" + standard + " class=Adapter" + name + " vid=0483 pid=5740",
+                new XElement("HardwareInterfaces", Element("HardwareInterface", "type=OBD channelID=1 description=OBD select=true timeout=1000",
+                    Element("Pin", "busrate=500000 number=6 class=CAN_H channel=1 description=High select=true passFilter=7E8"),
+                    Element("Pin", "busrate=500000 number=14 class=CAN_L channel=1 description=Low select=true passFilter=7E8"))),
+                new XElement("DriverDLLs", Element("DriverDLL", "path=" + name + ".dll version=2.1")), more);
         }
 
         static string Adapters(TempFolder folder, string name, string firstSelect, string secondSelect)
         {
             return folder.Xml(name, new XElement("DiagAdapters", Adapter("A1", firstSelect, "DIAGTALENT"),
-                Adapter("A2", secondSelect, "j2534", new XAttribute("sampoint", "80"), new XElement("JumperInterfaces", E("JumperInterface", "type=DB9 channelID=2 description=Box select=true",
-                    E("JumpPin", "number=3 class=CAN_H channel=2 description=High select=true jumpNumber=J1 resistance120=true"))))));
+                Adapter("A2", secondSelect, "j2534", new XAttribute("sampoint", "80"), new XElement("JumperInterfaces", Element("JumperInterface", "type=DB9 channelID=2 description=Box select=true",
+                    Element("JumpPin", "number=3 class=CAN_H channel=2 description=High select=true jumpNumber=J1 resistance120=true"))))));
         }
 
         [Fact]
@@ -83,16 +83,16 @@ namespace Diagnosis.Tests
             {
                 Adapters(folder, "Adapters.xml", "true", "false");
                 Adapters(folder, "Adapters2.xml", "true", "false");
-                XElement health = E("FunctionHealth", "protocolType=StandardISO14229 id=H1",
+                XElement health = Element("FunctionHealth", "protocolType=StandardISO14229 id=H1",
                     new XElement("Adapter", new XElement("Path", "Adapters.xml")), new XElement("Analyse", new XElement("Path", "Health.xml")),
-                    new XElement("Protocol", T("ProtocolBussinessPath=B.xml ProtocolDataLinkPath=L.xml ProtocolServicePath=S.xml Seed2KeyPath=K.dll ProtocolConfigPath=C.xml")));
+                    new XElement("Protocol", TextElements("ProtocolBussinessPath=B.xml ProtocolDataLinkPath=L.xml ProtocolServicePath=S.xml Seed2KeyPath=K.dll ProtocolConfigPath=C.xml")));
                 string path = folder.Xml("Menu.xml", new XElement("DiagSetting",
-                    E("Group", "icon=g.png name=Engine id=1 color=Blue location=0,0 size=1,1 demo=false",
-                        E("Controller", "icon=c.png id=1 location=0,0 name=EMS size=1,1 color=Blue demo=false",
+                    Element("Group", "icon=g.png name=Engine id=1 color=Blue location=0,0 size=1,1 demo=false",
+                        Element("Controller", "icon=c.png id=1 location=0,0 name=EMS size=1,1 color=Blue demo=false",
                             Function("UDS", "StandardISO14229", "Adapters.xml", health),
-                            Function("EMS;TCU", "StandardISO14229;StandardISO14230K", "Adapters.xml;Adapters2.xml", new XAttribute("subFunc", "01;02"), new XAttribute("type", "Multi"), new XElement("ECUS", T("Names=EMS;TCU ReadSequence=1;2"))))),
-                    E("Group", "icon=g.png name=Body id=2 color=Red location=0,0 size=1,1 demo=true",
-                        E("Controller", "icon=c.png id=2 location=0,0 name=BCM size=1,1 color=Red demo=true", Function("KWP", "StandardISO14230K", "Adapters.xml")))));
+                            Function("EMS;TCU", "StandardISO14229;StandardISO14230K", "Adapters.xml;Adapters2.xml", new XAttribute("subFunc", "01;02"), new XAttribute("type", "Multi"), new XElement("ECUS", TextElements("Names=EMS;TCU ReadSequence=1;2"))))),
+                    Element("Group", "icon=g.png name=Body id=2 color=Red location=0,0 size=1,1 demo=true",
+                        Element("Controller", "icon=c.png id=2 location=0,0 name=BCM size=1,1 color=Red demo=true", Function("KWP", "StandardISO14230K", "Adapters.xml")))));
 
                 UILDiagConfig config = new UILDiagConfig();
                 List<UILDiagConfig_Group> groups;
@@ -136,15 +136,15 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Combo(string name, string file) => E("Comboxlist", "name=" + name + " order=1 enable=true", E("Function", "id=1", E("FilePath", "", file)));
-                XElement NoComm(string name) => E("EventsNoComm", "name=" + name + " order=1 enable=true", Function("NoComm" + name, "StandardISO14229", "Adapters.xml"));
+                XElement Combo(string name, string file) => Element("Comboxlist", "name=" + name + " order=1 enable=true", Element("Function", "id=1", Element("FilePath", "", file)));
+                XElement NoComm(string name) => Element("EventsNoComm", "name=" + name + " order=1 enable=true", Function("NoComm" + name, "StandardISO14229", "Adapters.xml"));
                 XElement root = new XElement("EventSetting",
-                    E("Events", "enable=true",
-                        E("Event", "name=Start order=1 enable=true", Function("UDS", "StandardISO14229", "Adapters.xml"), Function("KWP", "StandardISO14230K", "Adapters.xml")),
-                        E("Event", "name=Stop order=2 enable=false", Function("UDS", "StandardISO14229", "Adapters.xml")),
+                    Element("Events", "enable=true",
+                        Element("Event", "name=Start order=1 enable=true", Function("UDS", "StandardISO14229", "Adapters.xml"), Function("KWP", "StandardISO14230K", "Adapters.xml")),
+                        Element("Event", "name=Stop order=2 enable=false", Function("UDS", "StandardISO14229", "Adapters.xml")),
                         NoComm("A")),
                     new XElement("Displays",
-                        E("Display", "name=Speed order=1 enable=true", E("Function", "id=1 enable=true", E("textkey", "", "speed"), E("textkey", "", "rpm"))),
+                        Element("Display", "name=Speed order=1 enable=true", Element("Function", "id=1 enable=true", Element("textkey", "", "speed"), Element("textkey", "", "rpm"))),
                         Combo("Files", "a.xml")),
                     new XElement("Inputs", Combo("Inputs", "b.xml")),
                     new XElement("Nocomm", NoComm("B")),
@@ -178,16 +178,16 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 string list = folder.Xml("Triggers.xml", new XElement("Triggers",
-                    E("Trigger", "name=Speed path=speed.dll config=speed.xml", T("input=rpm output=alarm")),
-                    E("Trigger", "name=Load path=load.dll config=load.xml")));
+                    Element("Trigger", "name=Speed path=speed.dll config=speed.xml", TextElements("input=rpm output=alarm")),
+                    Element("Trigger", "name=Load path=load.dll config=load.xml")));
                 Triggers triggers = null;
                 Assert.Equal(0, new ParseTriggers().parseTriggers(list, ref triggers));
                 Assert.Equal(new[] { "Speed", "Load" }, triggers.TRiggers.Select(t => t.Name));
                 Assert.Equal(new[] { "speed.xml", "rpm", "alarm", "" }, new[] { triggers.TRiggers[0].Trigger_config_path, triggers.TRiggers[0].Intput, triggers.TRiggers[0].Output, triggers.TRiggers[1].Intput });
 
-                string config = folder.Xml("Trigger.xml", E("TriggerConfig", "version=V1 readby=22 FLAG=F190 memorySize=2 ConvertMethod=HEX ENDIAN4FLAG=BIG a2lPath=a.a2l eolPath=e.eol",
+                string config = folder.Xml("Trigger.xml", Element("TriggerConfig", "version=V1 readby=22 FLAG=F190 memorySize=2 ConvertMethod=HEX ENDIAN4FLAG=BIG a2lPath=a.a2l eolPath=e.eol",
                     new XElement("Adapter", new XElement("Path", "Adapters.xml")), new XElement("Analyse", new XElement("Path", "Analyse.xml")),
-                    new XElement("Protocol", T("ProtocolBussinessPath=B.xml ProtocolDataLinkPath=L.xml ProtocolServicePath=S.xml Seed2KeyPath=K.dll ProtocolConfigPath=C.xml ProtocolDataLinkType=CAN"))));
+                    new XElement("Protocol", TextElements("ProtocolBussinessPath=B.xml ProtocolDataLinkPath=L.xml ProtocolServicePath=S.xml Seed2KeyPath=K.dll ProtocolConfigPath=C.xml ProtocolDataLinkType=CAN"))));
                 Trigger_Config triggerConfig = new Trigger_Config();
                 Assert.Equal(0, new ParseTriggerConfig().ParseTriggerConfigXml(config, ref triggerConfig));
                 Assert.Equal(new[] { "2", "BIG", "Analyse.xml", "CAN" }, new[] { triggerConfig.MemorySize, triggerConfig.Endian4Anlyse, triggerConfig.Protocol.ProtocolAnalysePath, triggerConfig.Protocol.ProtocolDataLinkType });
@@ -199,11 +199,11 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Factors(string name) => new XElement(name, new XElement("root", new XElement("NUMERATOR", T("a=0 b=2 c=0")), new XElement("DENOMINATOR", T("d=0 e=0 f=1"))));
-                XElement Info(string name) => E("Table_Local_Info", "readby=22 type=MAP", T("FLAG=0100 NAME=" + name + " VARINAME=v StartBit=0 EndBit=15 MapSize=4 UNIT=h ComputeMethod=LINEAR"), Factors("COMPU_PARAMS"),
-                    new XElement("SHOWING_METHOD", T("VaraibleName=v FLAG_Explain=f ParaType=MAP ComputeMethod_Explain=LINEAR"), Factors("Compute_Factor")));
+                XElement Factors(string name) => new XElement(name, new XElement("root", new XElement("NUMERATOR", TextElements("a=0 b=2 c=0")), new XElement("DENOMINATOR", TextElements("d=0 e=0 f=1"))));
+                XElement Info(string name) => Element("Table_Local_Info", "readby=22 type=MAP", TextElements("FLAG=0100 NAME=" + name + " VARINAME=v StartBit=0 EndBit=15 MapSize=4 UNIT=h ComputeMethod=LINEAR"), Factors("COMPU_PARAMS"),
+                    new XElement("SHOWING_METHOD", TextElements("VaraibleName=v FLAG_Explain=f ParaType=MAP ComputeMethod_Explain=LINEAR"), Factors("Compute_Factor")));
                 string path = folder.Xml("Statistic.xml", new XElement("StatisticInfo",
-                    E("Version", "version=V1 FLAG=F190 readby=22 ConvertMethod=ASCII ENDIAN4FLAG=BIG ENDIAN4INFO=BIG", Info("Hours"), Info("Starts"))));
+                    Element("Version", "version=V1 FLAG=F190 readby=22 ConvertMethod=ASCII ENDIAN4FLAG=BIG ENDIAN4INFO=BIG", Info("Hours"), Info("Starts"))));
 
                 ZENLELIX_Parse_Statistic statistic = null;
                 Parse_StatisticXML parser = new Parse_StatisticXML();
@@ -218,13 +218,13 @@ namespace Diagnosis.Tests
         static XElement ErrorCodes()
         {
             XElement Row(string table, string layFlag, string flag, string description, params XElement[] more) =>
-                E(table, layFlag == null ? "" : "layFlag=" + layFlag, new XElement("FLAG", flag), new XElement("DESCRIPTION", description), more);
+                Element(table, layFlag == null ? "" : "layFlag=" + layFlag, new XElement("FLAG", flag), new XElement("DESCRIPTION", description), more);
             return new XElement("ErrorCodes", new XElement("Version",
                 Row("TableLayerCode", null, "01", "Adapter: "), Row("TableLayerCode", null, "02", "Protocol: "),
                 Row("TableServiceCode", "01", "10", "connect, "), Row("TableServiceCode", "02", "10", "session, "),
                 Row("TableSubFunCode", "02", "03", "extended: "),
-                Row("TableErrorCode", "01", "22", "no answer", T("METHOD=Plug REASON=Unplugged")),
-                Row("TableErrorCode", "02", "22", "refused", T("METHOD=Retry REASON=Busy"))));
+                Row("TableErrorCode", "01", "22", "no answer", TextElements("METHOD=Plug REASON=Unplugged")),
+                Row("TableErrorCode", "02", "22", "refused", TextElements("METHOD=Retry REASON=Busy"))));
         }
 
         [Fact]
@@ -252,7 +252,7 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 folder.Xml("Function/FunctionSetting_Language.xml", new XElement("Function",
-                    E("Chinese", "key=zh folderName=ZH select=false", "Chinese"), E("English", "key=en folderName=EN select=true", "English")));
+                    Element("Chinese", "key=zh folderName=ZH select=false", "Chinese"), Element("English", "key=en folderName=EN select=true", "English")));
                 folder.Xml("Documents/ErrorCode/EN/Error_code.xml", ErrorCodes());
 
                 int code = ErrorCodeDeal.CombineErrorCode(0x02, 0x10, 0x03, 0x22);

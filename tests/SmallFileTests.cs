@@ -31,7 +31,7 @@ using DiagnosisFile_XML.XML_UD_Main;
 using DiagnosisFile_XML.Xml_Publish;
 using UILViewSupport.UILIntroductions;
 using Xunit;
-using static Diagnosis.Tests.X;
+using static Diagnosis.Tests.XmlInput;
 
 namespace Diagnosis.Tests
 {
@@ -45,7 +45,7 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                string kLine = folder.Xml("K.xml", new XElement("ISO14230DataLinkOnK", T("frt=FunctionalAddressing HaslenthByte=true IsFastInit=false Src=F1 Tgt=10 waitMilliSeconds=50 TimerParameterP3=55 TimerParameterP4=5")));
+                string kLine = folder.Xml("K.xml", new XElement("ISO14230DataLinkOnK", TextElements("frt=FunctionalAddressing HaslenthByte=true IsFastInit=false Src=F1 Tgt=10 waitMilliSeconds=50 TimerParameterP3=55 TimerParameterP4=5")));
                 ISO14230DataXMLParaStruct k;
                 Assert.Equal(0, new XML_Link_ISO14230_2().GetISO14230DataLinkXMLParas(kLine, out k));
                 Assert.Equal(new object[] { 0xC0, "F1", "10", true, 55.0, 5.0 }, new object[] { k.formatRemark, k.sourceAddr, k.targetAddr, k.HasLenByte, k.P3, k.P4 });
@@ -54,7 +54,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(new object[] { "f2", "33", false }, new object[] { k.sourceAddr, k.targetAddr, k.HasLenByte });
                 Assert.Equal(-1, XML_Link_ISO14230_2.SetISO14230DataLinkXMLParas(folder.File("bad.xml", "<Other/>"), 1, 2, true));
 
-                string can = folder.Xml("CAN.xml", new XElement("ISO15765_2", T("ID=7E0 blockSize=8 recID=7E8 STmin=20 waitMilliSeconds=100 MFCnt=4")));
+                string can = folder.Xml("CAN.xml", new XElement("ISO15765_2", TextElements("ID=7E0 blockSize=8 recID=7E8 STmin=20 waitMilliSeconds=100 MFCnt=4")));
                 ISO15765DataXMLParaStruct c;
                 Assert.Equal(0, new XML_Link_15765_2().GetISO15765DataLinkXML(can, out c));
                 Assert.Equal(new object[] { 0x7E0, 0x7E8, (byte)8, (byte)20, "false", (byte)4 }, new object[] { c.id, c.recID, c.blockSize, c.stMin, c.CFReceiveEnable, c.MFCnt });
@@ -63,13 +63,13 @@ namespace Diagnosis.Tests
                 Assert.Equal(new[] { 0x18DA10F1, 0x18DAF110 }, new[] { c.id, c.recID });
 
                 CCPDataLinkXMLPara ccp;
-                Assert.Equal(0, XML_Link_CCP.GetCCPDataLinkXMLParas(folder.Xml("CCP.xml", new XElement("CCP", T("ID=100 recID=101 TimeOut=500"))), out ccp));
+                Assert.Equal(0, XML_Link_CCP.GetCCPDataLinkXMLParas(folder.Xml("CCP.xml", new XElement("CCP", TextElements("ID=100 recID=101 TimeOut=500"))), out ccp));
                 Assert.Equal(new object[] { "100", "101", 500 }, new object[] { ccp.ID, ccp.RecID, ccp.TimeOut });
                 XCPDataLinkXMLPara xcp;
-                Assert.Equal(0, XML_Link_XCP.GetXCPDataLinkXMLParas(folder.Xml("XCP.xml", new XElement("XCP", T("ID=200 recID=201 TimeOut=300"))), out xcp));
+                Assert.Equal(0, XML_Link_XCP.GetXCPDataLinkXMLParas(folder.Xml("XCP.xml", new XElement("XCP", TextElements("ID=200 recID=201 TimeOut=300"))), out xcp));
                 Assert.Equal(new[] { "200", "201", "300" }, new[] { xcp.transmID, xcp.RECId, xcp.TIMEOUT });
                 J1939DataLinkXMLPara j1939;
-                Assert.Equal(0, XML_Link_J1939.GetJ1939DataLinkXMLParas(folder.Xml("J1939.xml", new XElement("SAE_J1939", T("ECUID=00 SA=F9 PS=FF DTPSofBAM=32 TimeOut=1000 transProtocalPrio=7 perCTSMaxPackage=16"))), out j1939));
+                Assert.Equal(0, XML_Link_J1939.GetJ1939DataLinkXMLParas(folder.Xml("J1939.xml", new XElement("SAE_J1939", TextElements("ECUID=00 SA=F9 PS=FF DTPSofBAM=32 TimeOut=1000 transProtocalPrio=7 perCTSMaxPackage=16"))), out j1939));
                 Assert.Equal(new byte[] { 0xF9, 0x32, 7, 16 }, new[] { j1939.SA, j1939.DTPSofBAM, j1939.transProtocalPrio, j1939.perCTSMaxPackage });
             }
         }
@@ -80,7 +80,7 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 ECUActiveMessages active = new ECUActiveMessages();
-                Assert.Equal(0, new ParseECUActive().ParseXMLECUActive(folder.Xml("Active.xml", E("ECUActive", "ECUAddr=7DF ActiveMessage=0210 ResPonseAddr=7E8 PositiveResponseMessage=501")), ref active));
+                Assert.Equal(0, new ParseECUActive().ParseXMLECUActive(folder.Xml("Active.xml", Element("ECUActive", "ECUAddr=7DF ActiveMessage=0210 ResPonseAddr=7E8 PositiveResponseMessage=501")), ref active));
                 Assert.Equal(new byte[] { 0, 0, 0x07, 0xDF }, active.ActiveMessage.CANID);
                 Assert.Equal(new byte[] { 0x02, 0x10, 0, 0, 0, 0, 0, 0 }, active.ActiveMessage.Data);
                 Assert.Equal(new byte[] { 0x05, 0x01, 0, 0, 0, 0, 0, 0 }, active.ResponseMessage.Data);
@@ -93,7 +93,7 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                string home = folder.Xml("Home.xml", new XElement("Function", new XElement("SystemConfiguration", T("DiaghomeConfigButton=Config DiagCenterButton=Center DiagWechat=Chat AdapterTypeRemindText=None"), Tips("a=One b=Two"))));
+                string home = folder.Xml("Home.xml", new XElement("Function", new XElement("SystemConfiguration", TextElements("DiaghomeConfigButton=Config DiagCenterButton=Center DiagWechat=Chat AdapterTypeRemindText=None"), Tips("a=One b=Two"))));
                 XML_DiagHome diagHome;
                 Assert.Equal(0, Parse_XML_DiagHome.parse_XML_ConfigForm(home, out diagHome));
                 Assert.Equal(new[] { "Center", "Two" }, new[] { diagHome.DiagCenterButton, diagHome.Tips["b"] });
@@ -106,7 +106,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(-1, Parse_XML_DiagHome.Write_XML_ConfigForm_SelectedAdapter(encrypted, "A3"));
                 Assert.Equal(0, Parse_XML_DiagHome.parse_XML_ConfigForm(encrypted, out diagHome));
 
-                string menu = folder.Xml("Menu.xml", new XElement("Function", new XElement("Menu", T("Summary WizardMode LearningMode PhomenMode ECUItemNumText ECUDiagPositionText EngNumText QueryButton"), Tips("a=One b=Two"))));
+                string menu = folder.Xml("Menu.xml", new XElement("Function", new XElement("Menu", TextElements("Summary WizardMode LearningMode PhomenMode ECUItemNumText ECUDiagPositionText EngNumText QueryButton"), Tips("a=One b=Two"))));
                 StructIntelDiagMenu titles;
                 Assert.Equal(0, XMLParseIntelDiagMenu.getTitleName(menu, out titles));
                 Assert.Equal(new[] { "PhomenMode", "QueryButton" }, new[] { titles.PhonomenModeTitleName, titles.QueryButton });
@@ -133,7 +133,7 @@ namespace Diagnosis.Tests
                 parse_XML_DataView.parse_XML_DataViewStruct(dataView, out view);
                 Assert.Equal(new[] { "First", "Two" }, new[] { view.DataViewTips["a"], view.DataViewTips["b"] });
 
-                string popup = folder.Xml("Popup.xml", new XElement("POPUPForm", E("Tips", "key=a", "One"), E("Tips", "key=b", "Two")));
+                string popup = folder.Xml("Popup.xml", new XElement("POPUPForm", Element("Tips", "key=a", "One"), Element("Tips", "key=b", "Two")));
                 struct_XML_Popup tips;
                 Assert.Equal(0, parse_XML_Popup.parse_XML_PopupStruct(popup, out tips));
                 tips.Tips["b"] = "Second";
@@ -143,15 +143,15 @@ namespace Diagnosis.Tests
 
                 XML_UD_Config config;
                 Assert.Equal(0, Parse_XML_UD_Config.parse_XML_Form(folder.Xml("Config.xml", new XElement("Function", new XElement("Configuration",
-                    T("BaudrateChooseText AdapterTypeChooseText CanchannelChooseText OKbutton Cancelbutton"),
-                    new XElement("baudrates", T("b=250000 b=500000")), new XElement("channels", T("c=CAN1 c=CAN2")),
-                    new XElement("hardwares", new XElement("hardware", T("name=A1 logo=a1.png")), new XElement("hardware", T("name=A2 logo=a2.png"))), Tips("a=One")))), out config));
+                    TextElements("BaudrateChooseText AdapterTypeChooseText CanchannelChooseText OKbutton Cancelbutton"),
+                    new XElement("baudrates", TextElements("b=250000 b=500000")), new XElement("channels", TextElements("c=CAN1 c=CAN2")),
+                    new XElement("hardwares", new XElement("hardware", TextElements("name=A1 logo=a1.png")), new XElement("hardware", TextElements("name=A2 logo=a2.png"))), Tips("a=One")))), out config));
                 Assert.Equal(new[] { "500000", "CAN2", "a2.png", "One" }, new[] { config.Baudrates[1], config.Channels[1], config.Hardwares[1][1], config.Tips["a"] });
 
                 XML_UD_Main main;
                 string mainForm = folder.Xml("Main.xml", new XElement("Function", new XElement("MainForm",
-                    T("AlertCaptionText Name Version IconPath ToolText CommuSetText HelpText HelpDocText ConnectText DisConnectText OverViewText DiagDataText DTCText ClearDTCText FreezeFrameText OBDTestText InforText ChooseText SingleReadText CycleReadText ECUAddressText ParaNameText ParaValueText UnitText DTCNumText DTCDescriptionText DTCDegreeText DTCStatusText ClearResultText ClearSuccessText ClearFailText CommentNameText MinValueText MaxValueText ResultText TestNameText TestResultText ReadinessStateText GroupDescriptionText SPNDescriptionText FMIDescriptionText OCText TestValueText ComponentIDText"),
-                    new XElement("Protocols", T("p=UDS p=KWP")), Tips("a=One"))));
+                    TextElements("AlertCaptionText Name Version IconPath ToolText CommuSetText HelpText HelpDocText ConnectText DisConnectText OverViewText DiagDataText DTCText ClearDTCText FreezeFrameText OBDTestText InforText ChooseText SingleReadText CycleReadText ECUAddressText ParaNameText ParaValueText UnitText DTCNumText DTCDescriptionText DTCDegreeText DTCStatusText ClearResultText ClearSuccessText ClearFailText CommentNameText MinValueText MaxValueText ResultText TestNameText TestResultText ReadinessStateText GroupDescriptionText SPNDescriptionText FMIDescriptionText OCText TestValueText ComponentIDText"),
+                    new XElement("Protocols", TextElements("p=UDS p=KWP")), Tips("a=One"))));
                 Assert.Equal(0, Parse_XML_UD_Main.parse_XML_Form(mainForm, out main));
                 Assert.Equal(new[] { "ComponentIDText", "KWP", "One" }, new[] { main.ComponentIDText, main.Protocols[1], main.Tips["a"] });
                 Assert.Equal(-1, Parse_XML_UD_Main.parse_XML_Form(folder.Xml("BadMain.xml", new XElement("Function", new XElement("MainForm"))), out main));
@@ -164,9 +164,9 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 string path = folder.Xml("Flash.xml", new XElement("FlashSetting",
-                    E("ProfSelections", "HasFileVersion=true FileVersionConvertMethod=ASCII Address=1000 Length=10 AddressSegmentSelection=1 AlignmentEnable=true AlignmentLength=8 readby=22 FLAG=F195 ConvertMethod=ASCII ENDIAN4FLAG=BIG",
-                        E("ProfSelection", "ECUVersion=E1 FileVersion=F1", T("ExtensionName=.hex DriverFilePath=drv.hex FlashDoneSection=Done"), E("Layout", "option=A", "a.lay"), E("Layout", "option=B", "b.lay")),
-                        E("ProfSelection", "ECUVersion=E2 FileVersion=F2", T("ExtensionName=.s19 FlashDoneSection=Done")))));
+                    Element("ProfSelections", "HasFileVersion=true FileVersionConvertMethod=ASCII Address=1000 Length=10 AddressSegmentSelection=1 AlignmentEnable=true AlignmentLength=8 readby=22 FLAG=F195 ConvertMethod=ASCII ENDIAN4FLAG=BIG",
+                        Element("ProfSelection", "ECUVersion=E1 FileVersion=F1", TextElements("ExtensionName=.hex DriverFilePath=drv.hex FlashDoneSection=Done"), Element("Layout", "option=A", "a.lay"), Element("Layout", "option=B", "b.lay")),
+                        Element("ProfSelection", "ECUVersion=E2 FileVersion=F2", TextElements("ExtensionName=.s19 FlashDoneSection=Done")))));
                 Struct_EMAS_ProfSetting setting;
                 Assert.Equal(0, Parse_EMAS_ProfSetting.parse_XML_UDS_KWP_FlashForm(path, out setting));
                 Assert.Equal(new[] { "8", "F195" }, new[] { setting.AlignmentLength, setting.FLAG });
@@ -181,10 +181,10 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Table(string name) => new XElement("Table", T("name=" + name + " address=1000 datalength=4 Sign=0 WriteToData=1 Value=00 CheckSumNeedSeq=1"));
+                XElement Table(string name) => new XElement("Table", TextElements("name=" + name + " address=1000 datalength=4 Sign=0 WriteToData=1 Value=00 CheckSumNeedSeq=1"));
                 List<struct_XML_VariablesInfo> versions;
                 parse_XML_VariablesInfo.parse_XML_VariablesInfoStruct(folder.Xml("Vars.xml", new XElement("VariableInform",
-                    E("Version", "version=V1 VariableComposeMethod=Concat", Table("VIN"), Table("Key")), E("Version", "version=V2 VariableComposeMethod=None"))), out versions);
+                    Element("Version", "version=V1 VariableComposeMethod=Concat", Table("VIN"), Table("Key")), Element("Version", "version=V2 VariableComposeMethod=None"))), out versions);
                 Assert.Equal(new[] { "V1", "V2" }, versions.Select(v => v.version));
                 Assert.Equal(new[] { "VIN", "Key" }, versions[0].VaraInfor.Select(v => v.name));
                 Assert.Empty(versions[1].VaraInfor);
@@ -198,8 +198,8 @@ namespace Diagnosis.Tests
             {
                 struct_XML_DCMInfo dcm;
                 new parse_XML_DCMInfo(folder.Xml("DCM.xml", new XElement("diagsmart",
-                    E("Version", "version=D1", new XElement("Segments", E("TableSegment", "Name=Cal StartAddress=8000 Length=100 InnerValue=FF"), E("TableSegment", "Name=Code StartAddress=9000 Length=200 InnerValue=00"))),
-                    E("Version", "version=D2"))), out dcm);
+                    Element("Version", "version=D1", new XElement("Segments", Element("TableSegment", "Name=Cal StartAddress=8000 Length=100 InnerValue=FF"), Element("TableSegment", "Name=Code StartAddress=9000 Length=200 InnerValue=00"))),
+                    Element("Version", "version=D2"))), out dcm);
                 Assert.Equal("D1", dcm.version);
                 Assert.Equal(new[] { "Cal", "Code" }, dcm.DCMInfor.Select(d => d.Name));
                 Assert.Equal("200", dcm.DCMInfor[1].Length);
@@ -212,38 +212,38 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 struct_ShadowFlash flash;
-                new parse_ShadowFlash(folder.Xml("Shadow.xml", new XElement("ShadowFlash", E("FlashSettingPath", "optionselection=2", "flash.xml"), new XElement("FilePath", "a.hex"),
-                    new XElement("SourceVersions", T("SourceVersion=S1 SourceVersion=S2")))), out flash);
+                new parse_ShadowFlash(folder.Xml("Shadow.xml", new XElement("ShadowFlash", Element("FlashSettingPath", "optionselection=2", "flash.xml"), new XElement("FilePath", "a.hex"),
+                    new XElement("SourceVersions", TextElements("SourceVersion=S1 SourceVersion=S2")))), out flash);
                 Assert.Equal(new[] { "flash.xml", "2", "a.hex" }, new[] { flash.FlashSettingPath, flash.optionselection, flash.FilePath });
                 Assert.Equal(new[] { "S1", "S2" }, flash.SourceVersions);
-                new parse_ShadowFlash(folder.Xml("NoSource.xml", new XElement("ShadowFlash", E("FlashSettingPath", "optionselection=2", "flash.xml"), new XElement("FilePath", "a.hex"))), out flash);
+                new parse_ShadowFlash(folder.Xml("NoSource.xml", new XElement("ShadowFlash", Element("FlashSettingPath", "optionselection=2", "flash.xml"), new XElement("FilePath", "a.hex"))), out flash);
                 Assert.Empty(flash.SourceVersions);
 
                 struct_ShadowReadFileVersion read;
                 new parse_ShadowReadFileVersion(folder.Xml("Read.xml", new XElement("diagsmart",
-                    E("AddressScope", "Segment=1 StartAddress=100 EndAddress=1FF Format=ASCII KeyString=SW Length=10"), E("AddressScope", "Segment=2 StartAddress=200 EndAddress=2FF Format=HEX KeyString=HW Length=4"))), out read);
+                    Element("AddressScope", "Segment=1 StartAddress=100 EndAddress=1FF Format=ASCII KeyString=SW Length=10"), Element("AddressScope", "Segment=2 StartAddress=200 EndAddress=2FF Format=HEX KeyString=HW Length=4"))), out read);
                 Assert.Equal(new[] { "SW", "HW" }, read.AddressScopes.Select(a => a.KeyString));
 
-                XElement Info(string name, string varName, params XElement[] more) => new XElement(name, T("FLAG=1 VarName=" + varName + " Address=100 Length=2 Value=00"), more);
+                XElement Info(string name, string varName, params XElement[] more) => new XElement(name, TextElements("FLAG=1 VarName=" + varName + " Address=100 Length=2 Value=00"), more);
                 struct_XML_ShadowLocalExConfig local;
                 new parse_XML_ShadowLocalExConfig(folder.Xml("Local.xml", new XElement("DocumentElement",
-                    E("Version", "Sversion=S1 Dversion=D1 WriteType=Copy VariableComposeMethod=None SversionAddOff=0 DversionAddOff=0 DFileFastModfy=false",
-                        Info("Sinfo", "A", T("AfterTime=5")), Info("Sinfo", "B"), Info("Dinfo", "C")))), out local);
+                    Element("Version", "Sversion=S1 Dversion=D1 WriteType=Copy VariableComposeMethod=None SversionAddOff=0 DversionAddOff=0 DFileFastModfy=false",
+                        Info("Sinfo", "A", TextElements("AfterTime=5")), Info("Sinfo", "B"), Info("Dinfo", "C")))), out local);
                 DiagnosisFile_XML.XML_ShadowLocalExConfig.struct_xmlvari_version localVersion = Assert.Single(local.Versions);
                 Assert.Equal(new[] { "5", "0" }, localVersion.TableSinfo.Select(s => s.AfterTime));
                 Assert.Equal("C", Assert.Single(localVersion.TableDinfo).VarName);
 
-                XElement Row(string name, string variable) => new XElement(name, T("FLAG=1 VariableName=" + variable + " ID=F190 Length=17 SESSION=03 MODE=22 SECURITYACCESSDATARECORD=00 Delay=10"));
+                XElement Row(string name, string variable) => new XElement(name, TextElements("FLAG=1 VariableName=" + variable + " ID=F190 Length=17 SESSION=03 MODE=22 SECURITYACCESSDATARECORD=00 Delay=10"));
                 struct_XML_ShadowReserveVariable reserve;
                 new parse_XML_ShadowReserveVariable(folder.Xml("Reserve.xml", new XElement("Reserve",
-                    E("Version", "version=V1 readby=22 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG", Row("TableRead", "VIN"), Row("TableRead", "Odo"), Row("TableWrite", "VIN")))), out reserve);
+                    Element("Version", "version=V1 readby=22 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG", Row("TableRead", "VIN"), Row("TableRead", "Odo"), Row("TableWrite", "VIN")))), out reserve);
                 Assert.Equal(new[] { "VIN", "Odo" }, reserve.ShadowReserveVariableData[0].TableRead.Select(r => r.VariableName));
                 Assert.Single(reserve.ShadowReserveVariableData[0].TableWrite);
 
                 struct_XML_ShadowUpload upload;
                 new parse_XML_ShadowUpload(folder.Xml("Upload.xml", new XElement("diagsmart",
-                    E("Version", "version=V1 readby=22 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG",
-                        E("TableSegment", "Segment=1 StartAddress=100 EndAddress=1FF StartAddressFile=0 EndAddressFile=FF"), E("TableSegment", "Segment=2 StartAddress=200 EndAddress=2FF StartAddressFile=100 EndAddressFile=1FF")))), out upload);
+                    Element("Version", "version=V1 readby=22 FLAG=F190 ConvertMethod=ASCII ENDIAN4FLAG=BIG",
+                        Element("TableSegment", "Segment=1 StartAddress=100 EndAddress=1FF StartAddressFile=0 EndAddressFile=FF"), Element("TableSegment", "Segment=2 StartAddress=200 EndAddress=2FF StartAddressFile=100 EndAddressFile=1FF")))), out upload);
                 Assert.Equal(new[] { "0", "100" }, upload.ShadowUploadData[0].data.Select(d => d.StartAddressFile));
             }
         }
@@ -277,14 +277,14 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 struct_XML_ModifyFun modify;
-                parse_XML_ModifyFun.parse_XML_ModifyFunInfo(folder.Xml("Modify.xml", new XElement("diagsmart", E("Version", "version=M1 targetbutton=Read;Write;"))), out modify);
+                parse_XML_ModifyFun.parse_XML_ModifyFunInfo(folder.Xml("Modify.xml", new XElement("diagsmart", Element("Version", "version=M1 targetbutton=Read;Write;"))), out modify);
                 Assert.Equal(new[] { "M1", "Read", "Write" }, new[] { modify.version }.Concat(modify.targetbuttons));
 
                 List<swtp> types = new List<swtp>();
-                Assert.Equal(0, new parseswtp().Parseswtp(folder.Xml("swtp.xml", new XElement("diagsmart", E("T", "EngineType=D1 SWType=A"), E("T", "EngineType=D2 SWType=B"))), ref types));
+                Assert.Equal(0, new parseswtp().Parseswtp(folder.Xml("swtp.xml", new XElement("diagsmart", Element("T", "EngineType=D1 SWType=A"), Element("T", "EngineType=D2 SWType=B"))), ref types));
                 Assert.Equal(new[] { "D2", "B" }, new[] { types[1].Enginetype, types[1].Swtype });
 
-                string installation = folder.Xml("Install.xml", E("Diagsmart", "CopyRight=C Company=Old ProductName=Diag SoftwareTitle=Title ExecutablFile=old.exe"));
+                string installation = folder.Xml("Install.xml", Element("Diagsmart", "CopyRight=C Company=Old ProductName=Diag SoftwareTitle=Title ExecutablFile=old.exe"));
                 InstallationConfig config = null;
                 Assert.Equal(0, ParseInstallation.ParseInstallationMethod(installation, ref config));
                 Assert.Equal(new[] { "C", "Title", "old.exe" }, new[] { config.Copyright, config.Softwaretitle, config.ExecutablFile });
@@ -297,11 +297,11 @@ namespace Diagnosis.Tests
 
                 PublishDependent dependent = new PublishDependent();
                 PhasePublish publish = new PhasePublish();
-                Assert.Equal(0, publish.PhaseDependentFiles(folder.Xml("Dependent.xml", new XElement("Diagsmart", E("Dll", "path=a.dll", T("File=x.xml File=y.xml")), E("Dll", "path=b.dll"))), ref dependent));
+                Assert.Equal(0, publish.PhaseDependentFiles(folder.Xml("Dependent.xml", new XElement("Diagsmart", Element("Dll", "path=a.dll", TextElements("File=x.xml File=y.xml")), Element("Dll", "path=b.dll"))), ref dependent));
                 Assert.Equal(new[] { "a.dll", "b.dll" }, dependent.Dependents.Select(d => d.Dllpath));
                 Assert.Equal(new[] { "x.xml", "y.xml" }, dependent.Dependents[0].Dependentfiles.Select(f => f.Repath));
                 List<string> files = new List<string> { "stale" };
-                Assert.Equal(0, publish.PhaseConfig(folder.Xml("Config.xml", new XElement("Diagsmart", T("File=a.xml File=b.xml"))), ref files));
+                Assert.Equal(0, publish.PhaseConfig(folder.Xml("Config.xml", new XElement("Diagsmart", TextElements("File=a.xml File=b.xml"))), ref files));
                 Assert.Equal(new[] { "a.xml", "b.xml" }, files);
                 Assert.Equal(4, publish.PhaseConfig(folder.File("bad2.xml", "<Other/>"), ref files));
             }
@@ -312,9 +312,9 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Instruction(string key, params XElement[] images) => E("Instruction", "key=" + key, E("button", "src=" + key + ".png", key + " guide"), E("Document", "type=pdf path=" + key + ".pdf"), images);
-                string path = folder.Xml("Guide.xml", E("Instructions", "name=Guides",
-                    Instruction("Connect", E("image", "path=1.png"), new XElement("images", E("image", "path=2.png"))), Instruction("Flash")));
+                XElement Instruction(string key, params XElement[] images) => Element("Instruction", "key=" + key, Element("button", "src=" + key + ".png", key + " guide"), Element("Document", "type=pdf path=" + key + ".pdf"), images);
+                string path = folder.Xml("Guide.xml", Element("Instructions", "name=Guides",
+                    Instruction("Connect", Element("image", "path=1.png"), new XElement("images", Element("image", "path=2.png"))), Instruction("Flash")));
                 UILIntroductions guides = new UILIntroductionSupport(path).getUILIntroductions();
                 Assert.Equal("Guides", guides.UILIntroductionsName);
                 Assert.Equal(new[] { "Connect", "Flash" }, guides.UILIntroductionList.Select(g => g.IntroductionKey));

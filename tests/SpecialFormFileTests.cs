@@ -17,7 +17,7 @@ using DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.EngineInfo;
 using DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm;
 using DiagnosisFile_XML.XML_UI_UDS_KWP_Flash;
 using Xunit;
-using static Diagnosis.Tests.X;
+using static Diagnosis.Tests.XmlInput;
 
 namespace Diagnosis.Tests
 {
@@ -32,11 +32,11 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Project(string name) => E("Project", "name=" + name + " valuetype=uint startbit=0 endbit=15 factor=0.05 offset=-200 table=T unit=ppm JudgmentMin=0 JudgmentMax=3000 JudgmentEqual=");
+                XElement Project(string name) => Element("Project", "name=" + name + " valuetype=uint startbit=0 endbit=15 factor=0.05 offset=-200 table=T unit=ppm JudgmentMin=0 JudgmentMax=3000 JudgmentEqual=");
                 string path = folder.Xml("NOx.xml", new XElement("NOxSensers",
-                    T("FlayoutActionText AlertCaptionText ShowByNum StopWatchButton StartWatchButton DataTableColumn1 DataTableColumn2 DataTableColumn3"), Tips("T1=tip"),
+                    TextElements("FlayoutActionText AlertCaptionText ShowByNum StopWatchButton StartWatchButton DataTableColumn1 DataTableColumn2 DataTableColumn3"), Tips("T1=tip"),
                     new XElement("Projects", Project("Upstream"), Project("Downstream")),
-                    E("NOxSenser", "name=N1 partno=1 supplier=S1 picturepath=n1.png"), E("NOxSenser", "name=N2 partno=2 supplier=S2 picturepath=n2.png")));
+                    Element("NOxSenser", "name=N1 partno=1 supplier=S1 picturepath=n1.png"), Element("NOxSenser", "name=N2 partno=2 supplier=S2 picturepath=n2.png")));
 
                 XML_1939_NOxCheckForm form;
                 Assert.Equal(0, Parse_XML_1939_NOxCheckForm.parse_XML_1939_NOxCheckForm(path, out form));
@@ -61,9 +61,9 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                string path = folder.Xml("RepairData.xml", new XElement("Function", new XElement("RepairData", T("RepairDocText RepairDocRemindText"),
-                    E("RepairDataSystem", "name=Engine id=1", E("RepairDataEcu", "name=EMS id=11", E("RepairItem", "name=Wiring path=w.pdf"), E("RepairItem", "name=Pins path=p.pdf"))),
-                    E("RepairDataSystem", "name=Body id=2", E("RepairDataEcu", "name=BCM id=21")), Tips("T1=tip"))));
+                string path = folder.Xml("RepairData.xml", new XElement("Function", new XElement("RepairData", TextElements("RepairDocText RepairDocRemindText"),
+                    Element("RepairDataSystem", "name=Engine id=1", Element("RepairDataEcu", "name=EMS id=11", Element("RepairItem", "name=Wiring path=w.pdf"), Element("RepairItem", "name=Pins path=p.pdf"))),
+                    Element("RepairDataSystem", "name=Body id=2", Element("RepairDataEcu", "name=BCM id=21")), Tips("T1=tip"))));
 
                 XML_RepairDataForm form;
                 Assert.Equal(0, Parse_XML_RepairDataForm.parse_XML_RepirDataForm(path, out form));
@@ -84,10 +84,10 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Item(string name) => E("RepairDirectItem", "name=" + name, T("reason_filename=r.txt dataflow_filename=d.txt eg_filename=e.txt"));
+                XElement Item(string name) => Element("RepairDirectItem", "name=" + name, TextElements("reason_filename=r.txt dataflow_filename=d.txt eg_filename=e.txt"));
                 string path = folder.Xml("RepairDirect.xml", new XElement("Function", new XElement("RepairDirect",
-                    T("RepairDirectText PossibleDTCReason RelatedDataFlow RelatedEvent CommonFault RepairDirect2Symp"),
-                    E("RepairDirectSystem", "name=Engine id=1", E("RepairDirectEcu", "name=EMS id=11", Item("Stall"), Item("Smoke"))), Tips("T1=tip T2=tip2"))));
+                    TextElements("RepairDirectText PossibleDTCReason RelatedDataFlow RelatedEvent CommonFault RepairDirect2Symp"),
+                    Element("RepairDirectSystem", "name=Engine id=1", Element("RepairDirectEcu", "name=EMS id=11", Item("Stall"), Item("Smoke"))), Tips("T1=tip T2=tip2"))));
 
                 XML_RepairDirectForm form;
                 Assert.Equal(0, Parse_XML_RepairDirectForm.parse_XML_RepirDataForm(path, out form));
@@ -105,9 +105,9 @@ namespace Diagnosis.Tests
         static XElement ConfigForm(bool withUpgradeButton)
         {
             return new XElement("Function", new XElement("SystemConfiguration",
-                T("AdapterTypeText AdapterRegisterText AdapterRegisterRemindText ConfigButton RegisterButton SoftwareConfigButton HardwareConfigButton HardwareUpdate databack driverPint ImportButton AdapterTypeRemindText"),
+                TextElements("AdapterTypeText AdapterRegisterText AdapterRegisterRemindText ConfigButton RegisterButton SoftwareConfigButton HardwareConfigButton HardwareUpdate databack driverPint ImportButton AdapterTypeRemindText"),
                 withUpgradeButton ? new XElement("UpgradeButton", "UpgradeButton") : null,
-                new XElement("hardware", new XElement("hardwareInfor", T("name=Old logo=old.png"))), Tips("T1=tip")));
+                new XElement("hardware", new XElement("hardwareInfor", TextElements("name=Old logo=old.png"))), Tips("T1=tip")));
         }
 
         [Fact]
@@ -157,7 +157,7 @@ namespace Diagnosis.Tests
             using (TempFolder folder = new TempFolder())
             {
                 string path = folder.Xml("Language.xml", new XElement("Function",
-                    E("Language", "key=zh-CN folderName=Chinese select=false", "Chinese"), E("Language", "key=en-US folderName=English select=true", "English")));
+                    Element("Language", "key=zh-CN folderName=Chinese select=false", "Chinese"), Element("Language", "key=en-US folderName=English select=true", "English")));
                 List<Language> languages;
                 Assert.Equal(0, XML_Language.getLanguage(path, out languages));
                 Assert.Equal(new[] { "zh-CN", "en-US" }, languages.Select(l => l.key));
@@ -207,7 +207,7 @@ namespace Diagnosis.Tests
             {
                 AnalyseXml header;
                 Assert.Equal(0, Parse_XML_RemoteFlashINI.parse_AnalyseXML_UDS_KWP_RemoteFlashINI(folder.Xml("Analyse.xml",
-                    new XElement("diagsmart", E("Version", "version=V1 Length=1024 FLAG=F195 ECUType=EDC17 flagType=ID ConvertMethod=ASCII ENDIAN=BIG"))), out header));
+                    new XElement("diagsmart", Element("Version", "version=V1 Length=1024 FLAG=F195 ECUType=EDC17 flagType=ID ConvertMethod=ASCII ENDIAN=BIG"))), out header));
                 Assert.Equal(new[] { "V1", "1024", "EDC17", "ID", "BIG" }, new[] { header.Version, header.Length, header.ECUType, header.FLAGType, header.ENDIAN });
             }
         }
@@ -217,7 +217,7 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Scope(string segment) => E("AddressScope", "Segment=" + segment + " SRCStartAddress=0x1000 SRCEndAddress=0x1FFF OFFSet=0x80000000");
+                XElement Scope(string segment) => Element("AddressScope", "Segment=" + segment + " SRCStartAddress=0x1000 SRCEndAddress=0x1FFF OFFSet=0x80000000");
                 XML_UDS_KWP_ShandowDataDeal ranges;
                 Assert.Equal(0, parse_XML_UDS_KWP_ShandowDataDeal.Parse_XML_UDS_KWP_ShandowDataDeal(folder.Xml("Shadow.xml",
                     new XElement("diagsmart", Scope("SG0"), new XElement("Any", Scope("SG1")))), out ranges));
@@ -231,10 +231,10 @@ namespace Diagnosis.Tests
         {
             using (TempFolder folder = new TempFolder())
             {
-                XElement Frame(string description) => new XElement("TableFreezeFrame", T("Description=" + description + " Value=10 Unit=rpm"));
-                XElement Dtc(string flag) => new XElement("TableDTC", T("FLAG=" + flag + " DESCRIPTION=d FIXSERVICE=f Degree=1 Reason=r Result=res METHOD=m METHODAttentions=ma RelatedDataFlow=rd PicturePath=p RelatedDepartment=dep RelatedCase=c"));
-                string screen = folder.Xml("Screen.xml", new XElement("DTC", E("Version", "version=V1", Frame("Speed"), Frame("Load"))));
-                string dtcs = folder.Xml("DTC.xml", new XElement("DTC", E("Version", "version=V0", Dtc("P0000")), E("Version", "version=V1", Dtc("P0100"), Dtc("P0200"))));
+                XElement Frame(string description) => new XElement("TableFreezeFrame", TextElements("Description=" + description + " Value=10 Unit=rpm"));
+                XElement Dtc(string flag) => new XElement("TableDTC", TextElements("FLAG=" + flag + " DESCRIPTION=d FIXSERVICE=f Degree=1 Reason=r Result=res METHOD=m METHODAttentions=ma RelatedDataFlow=rd PicturePath=p RelatedDepartment=dep RelatedCase=c"));
+                string screen = folder.Xml("Screen.xml", new XElement("DTC", Element("Version", "version=V1", Frame("Speed"), Frame("Load"))));
+                string dtcs = folder.Xml("DTC.xml", new XElement("DTC", Element("Version", "version=V0", Dtc("P0000")), Element("Version", "version=V1", Dtc("P0100"), Dtc("P0200"))));
                 XML_EngineDTCDemo dtcDemo;
                 Assert.Equal(0, Parse_XML_EngineDTCDemo.parse_XML_EngineDTCDemo(screen, dtcs, out dtcDemo));
                 Assert.Equal(new[] { "P0100", "P0200" }, dtcDemo.DtcItems.Select(d => d.Flag));
@@ -243,7 +243,7 @@ namespace Diagnosis.Tests
                 Parse_XML_EngineDTCDemo.parse_XML_EngineDTCDemo(screen, dtcs, out dtcDemo);
                 Assert.Equal(new[] { "Speed", "Engine load" }, dtcDemo.FreezeFrame.Select(f => f.Description));
 
-                XElement Row(string name) => E("Table_Local_DataFlow_ECUTemplate", "NAME=" + name + " UNIT=rpm", T("Value=800 Value=900"));
+                XElement Row(string name) => Element("Table_Local_DataFlow_ECUTemplate", "NAME=" + name + " UNIT=rpm", TextElements("Value=800 Value=900"));
                 string dataFlow = folder.Xml("DataFlow.xml", new XElement("diagsmart", new XElement("Version", Row("Speed"), Row("Idle"))));
                 XML_EngineDataFlowDemo flowDemo;
                 Assert.Equal(0, Parse_XML_EngineDataFlowDemo.parse_XML_EngineDataFlowDemo(dataFlow, out flowDemo));
@@ -253,7 +253,7 @@ namespace Diagnosis.Tests
                 Parse_XML_EngineDataFlowDemo.parse_XML_EngineDataFlowDemo(dataFlow, out flowDemo);
                 Assert.Equal(new[] { "Speed", "Idle speed" }, flowDemo.DataFlow.Select(d => d.NAME));
 
-                string info = folder.Xml("Info.xml", new XElement("ECUInfo", new XElement("version", new XElement("Item", T("NAME=VIN Value=LXX")), new XElement("Item", T("NAME=SW Value=1.0")))));
+                string info = folder.Xml("Info.xml", new XElement("ECUInfo", new XElement("version", new XElement("Item", TextElements("NAME=VIN Value=LXX")), new XElement("Item", TextElements("NAME=SW Value=1.0")))));
                 XML_EngineInfoDemo infoDemo;
                 Assert.Equal(0, Parse_XML_EngineInfoDemo.parse_XML_EngineInfoDemo(info, out infoDemo));
                 Assert.Equal(new[] { "LXX", "1.0" }, infoDemo.DemoInfo.Select(i => i.value));

@@ -5,9 +5,9 @@ using System.Xml.Linq;
 namespace Diagnosis.Tests
 {
     /// <summary>
-    /// Short forms for the tests' input files: "a=1 b=2 c" gives attributes a="1", b="2" and c="c".
+    /// Builders of the tests' input files: "a=1 b=2 c" gives attributes a="1", b="2" and c="c".
     /// </summary>
-    public static class X
+    public static class XmlInput
     {
         static Tuple<string, string>[] Pairs(string spec)
         {
@@ -17,13 +17,13 @@ namespace Diagnosis.Tests
         }
 
         /// <summary>An element with the attributes of spec and the given content.</summary>
-        public static XElement E(string name, string spec, params object[] content)
+        public static XElement Element(string name, string spec, params object[] content)
         {
             return new XElement(name, Pairs(spec).Select(p => new XAttribute(p.Item1, p.Item2)), content);
         }
 
         /// <summary>Child elements holding text, in the same form: "NAME=Speed UNIT" gives &lt;NAME&gt;Speed&lt;/NAME&gt;&lt;UNIT&gt;UNIT&lt;/UNIT&gt;.</summary>
-        public static XElement[] T(string spec)
+        public static XElement[] TextElements(string spec)
         {
             return Pairs(spec).Select(p => new XElement(p.Item1, p.Item2)).ToArray();
         }
@@ -37,10 +37,10 @@ namespace Diagnosis.Tests
         /// <summary>A diagnosis function of the menu layout, with its adapter, analyse and protocol paths.</summary>
         public static XElement Function(string name, string protocolType, string adapterPath, params object[] content)
         {
-            return E("Function", "icon=f.png name=" + name + " location=0,0 id=1 size=1,1 color=Blue demo=false protocolType=" + protocolType,
+            return Element("Function", "icon=f.png name=" + name + " location=0,0 id=1 size=1,1 color=Blue demo=false protocolType=" + protocolType,
                 new XElement("Adapter", new XElement("Path", adapterPath)),
-                new XElement("Analyse", T("Path=Analyse.xml DemoPath=Demo.xml")),
-                new XElement("Protocol", T("ProtocolBussinessPath=B.xml ProtocolDataLinkPath=L.xml ProtocolServicePath=S.xml Seed2KeyPath=K.dll ProtocolConfigPath=C.xml")),
+                new XElement("Analyse", TextElements("Path=Analyse.xml DemoPath=Demo.xml")),
+                new XElement("Protocol", TextElements("ProtocolBussinessPath=B.xml ProtocolDataLinkPath=L.xml ProtocolServicePath=S.xml Seed2KeyPath=K.dll ProtocolConfigPath=C.xml")),
                 content);
         }
     }
