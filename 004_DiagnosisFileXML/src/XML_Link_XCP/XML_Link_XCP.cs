@@ -30,7 +30,7 @@ namespace DiagnosisFile_XML.XML_Link_XCP
             {
                 xcpDataLinkXMLPara.transmID = dataInfo.Element("ID").Value;
                 xcpDataLinkXMLPara.RECId = dataInfo.Element("recID").Value;
-                xcpDataLinkXMLPara.TIMEOUT = Convert.ToString(dataInfo.Element("TimeOut").Value);
+                xcpDataLinkXMLPara.TIMEOUT = dataInfo.Element("TimeOut").Value;
             }
             // Always 0; every failure surfaces as an exception instead.
             return 0;
