@@ -93,7 +93,7 @@ namespace Diagnosis.Tests
         }
 
         [Fact]
-        public void UserDefinedDiagnosisTakesItsTypeFromTheFileName()
+        public void UserDefinedDiagnosisTakesItsTypeFromTheClassNameOrTheFileName()
         {
             using (TempFolder folder = new TempFolder())
             {
