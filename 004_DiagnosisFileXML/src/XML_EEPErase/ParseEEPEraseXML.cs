@@ -314,7 +314,8 @@ namespace DiagnosisFile_XML.XML_EEPErase
                 else
                 {
                     // Matching is by substring: an entry matches when the target contains any of
-                    // its non-empty trimmed ';'-separated tokens, e.g. target "V1.20A" matches token "V1.2".
+                    // its non-empty trimmed ';'-separated tokens, e.g. target "V1.20A" matches
+                    // token "V1.2".
                     // break leaves only the token loop, so a later matching entry replaces an
                     // earlier one.
                     for (int i = 0; i < versionses.Count; i++)

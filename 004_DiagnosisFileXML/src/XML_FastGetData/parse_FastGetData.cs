@@ -78,7 +78,8 @@ namespace DiagnosisFile_XML.XML_FastGetData
         }
 
         /// <summary>
-        /// Returns 0 once the file is written and 4 if building, encrypting or saving the document throws.
+        /// Returns 0 once the file is written and 4 if building, encrypting or saving the document
+        /// throws; the existing file is deleted only after encryption has succeeded.
         /// </summary>
         public int SetConfigSelected(string DocumentPath, struct_FastGetData fastgetdatainfo)
         {
