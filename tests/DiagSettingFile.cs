@@ -1,5 +1,8 @@
+using System;
+using System.IO;
 using System.Security.Cryptography;
 using System.Xml.Linq;
+using Xunit;
 
 namespace Diagnosis.Tests
 {
@@ -26,6 +29,18 @@ namespace Diagnosis.Tests
             string path = System.IO.Path.Combine(folder.Path, name);
             new DiagEncrypt.DiagXMLEncrypt().Encrypt(rsa.ToXmlString(false), doc, KeyName).Save(path);
             return path;
+        }
+
+        /// <summary>
+        /// Encrypts the file at path in place under a new key file, runs write on it, checks that the file is still encrypted
+        /// and takes the key file away again.
+        /// </summary>
+        public static void WriteKeepsEncryption(TempFolder folder, string path, Func<int> write)
+        {
+            new DiagEncrypt.DiagXMLEncrypt().Encrypt(Write(folder).ToXmlString(false), XDocument.Load(path), KeyName).Save(path);
+            Assert.True(write() == 0, path + " written");
+            Assert.True(File.ReadAllText(path).Contains("EncryptedData"), path + " kept its encryption");
+            File.Delete(System.IO.Path.Combine(folder.Path, "DiagSetting.xml"));
         }
     }
 }

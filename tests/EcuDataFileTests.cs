@@ -47,6 +47,7 @@ namespace Diagnosis.Tests
 
                 software.NAME = "Software number";
                 Assert.Equal(0, parser.setInfor(path, infor));
+                Assert.Contains("EncryptedData", System.IO.File.ReadAllText(path));
                 Assert.Equal(0, parser.ParseInfor(path, ref infor));
                 Assert.Equal("Software number", infor.Inforversions[1].Infors[1].NAME);
                 Assert.Equal("VIN", infor.Inforversions[1].Infors[0].NAME);
@@ -80,6 +81,7 @@ namespace Diagnosis.Tests
                 Assert.Equal("Coolant", dtc.DTCVersions[0].FreezeFrames[1].Description);
                 Assert.Equal(new[] { "Pressure sensor", "Case 2" }, new[] { dtc.DTCVersions[0].DTCS[1].Discription, dtc.DTCVersions[0].DTCS[1].RelatedCase });
                 Assert.Equal("Sensor", dtc.DTCVersions[0].DTCS[0].Discription);
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => parser.setDTC(path, dtc));
             }
         }
 
@@ -146,6 +148,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(new[] { "Engine load", "%" }, new[] { parameters[1].NAME, parameters[1].UNIT });
                 Assert.Equal(0, parser.ParseDataFlow(path, "V1", ref parameters));
                 Assert.Equal("Old", Assert.Single(parameters).NAME);
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => parser.setDataFlow(path, "V1", parameters));
                 Assert.Equal(4, parser.ParseDataFlow(System.IO.Path.Combine(folder.Path, "missing.xml"), "V1", ref parameters));
 
                 string named = folder.Xml("Named.xml", new XElement("diagsmart", Element("Version", "version=A", Row("Old", "7")), Element("SWVersion", "version=B", Row("New", "7"))));
@@ -198,6 +201,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(new[] { "Cut-out", "Keep idling" }, new[] { cutout.Name, cutout.Hint3 });
                 Assert.Equal(new[] { "At idle", "Load" }, new[] { cutout.ServiceTestItem[0].ServiceTestCondition[0].Description, cutout.ServiceTestItem[0].ServiceTestParameters[1].Description });
                 Assert.Equal("Balance", result.ServiceTestVersion[0].ServiceTestGroup[0].Name);
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => parser.setAnalyseConfig(path, result, conditions, results, paras));
             }
         }
 
@@ -235,6 +239,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, reader.LoadAnalyseConfig(path, out calibrations, ref parameters));
                 Calibration_Fuction function = calibrations.CalibrationVersion[0].Calibrations[0].CalibrationFuctions[0];
                 Assert.Equal(new[] { "Idle control", "Idle speeds", "Upper limit" }, new[] { function.Name, function.CalibrationGroup[0].GroupName, function.CalibrationGroup[0].CalibrationParameters[0].CalibrationGroup[0].GroupDescription });
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => reader.setAnalyseConfig(path, calibrations));
             }
         }
 
@@ -283,6 +288,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, parser.setIOTESTXML(path, versions));
                 Assert.Equal(0, parser.ParseIOTESTXML(path, out versions));
                 Assert.Equal(new[] { "Radiator fan", "Stop", "Valve" }, new[] { versions.versions[0].Groups[0].Name, versions.versions[0].Groups[0].Items[1].Name, versions.versions[0].Groups[1].Name });
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => parser.setIOTESTXML(path, versions));
                 Assert.Equal(-1, parser.ParseIOTESTXML(folder.File("bad.xml", "<diagsmart><Version/></diagsmart>"), out versions));
             }
         }

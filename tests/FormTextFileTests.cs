@@ -165,6 +165,7 @@ namespace Diagnosis.Tests
                     Assert.True((int)set.Invoke(null, new[] { path, texts }) == 0, form.Key.Name + " wrote");
                     object written = Parse(parse, path, "-new");
                     Assert.Empty(Members(written).Where(m => m.Value is string text && text.EndsWith("-text")).Select(m => m.Key).Except(KeptByTheSetters));
+                    DiagSettingFile.WriteKeepsEncryption(folder, path, () => (int)set.Invoke(null, new[] { path, written }));
                 }
             }
         }

@@ -122,6 +122,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, again.getUILDiagConfig(out groups));
                 Assert.Equal(new[] { "Engine", "Chassis" }, groups.Select(g => g.Name));
                 Assert.Equal("EMS;TCU2", groups[0].Controllers[0].Functions[1].Name);
+                DiagSettingFile.WriteKeepsEncryption(folder, saved, () => { again.Initialize(saved); return again.setUILDiagConfig(saved, groups); });
 
                 Assert.Equal(0, config.setUILDiagConfig("Adapter", "A2"));
                 HInterfaceBase adapter;
@@ -165,6 +166,7 @@ namespace Diagnosis.Tests
                 new parseXML_DiagEvent(path, out structXML_DiagEventSetting unused).setXML_DiagEvent(path, setting);
                 new parseXML_DiagEvent(path, out setting);
                 Assert.Equal(new[] { "Starting", "Stopped" }, new[] { setting.Tips["start"], setting.Tips["stop"] });
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => { new parseXML_DiagEvent(path, out structXML_DiagEventSetting read).setXML_DiagEvent(path, setting); return 0; });
 
                 root.Element("Nocomm").Remove();
                 new parseXML_DiagEvent(folder.Xml("EventsWithoutNocomm.xml", root), out setting);
@@ -243,6 +245,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, parse_XML_ErrorCode.set_XML_ErrorCodeStruct(path, codes));
                 Assert.Equal(0, parse_XML_ErrorCode.parse_XML_ErrorCodeStruct(path, out codes));
                 Assert.Equal(new[] { "diagnostic session, ", "Plug it in", "connect, " }, new[] { codes.TableServiceCodelst[1].DESCRIPTION, codes.TableErrorCodelst[0].METHOD, codes.TableServiceCodelst[0].DESCRIPTION });
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => parse_XML_ErrorCode.set_XML_ErrorCodeStruct(path, codes));
             }
         }
 

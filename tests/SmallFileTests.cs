@@ -105,6 +105,7 @@ namespace Diagnosis.Tests
                 setting.Save("DiagSetting.xml");
                 Assert.Equal(-1, Parse_XML_DiagHome.Write_XML_ConfigForm_SelectedAdapter(encrypted, "A3"));
                 Assert.Equal(0, Parse_XML_DiagHome.parse_XML_ConfigForm(encrypted, out diagHome));
+                File.Delete("DiagSetting.xml");
 
                 string menu = folder.Xml("Menu.xml", new XElement("Function", new XElement("Menu", TextElements("Summary WizardMode LearningMode PhomenMode ECUItemNumText ECUDiagPositionText EngNumText QueryButton"), Tips("a=One b=Two"))));
                 StructIntelDiagMenu titles;
@@ -115,6 +116,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, XMLParseIntelDiagMenu.setTitleName(menu, titles));
                 XMLParseIntelDiagMenu.getTitleName(menu, out titles);
                 Assert.Equal(new[] { "Overview", "First", "Two" }, new[] { titles.SummaryTitleName, titles.Tips["a"], titles.Tips["b"] });
+                DiagSettingFile.WriteKeepsEncryption(folder, menu, () => XMLParseIntelDiagMenu.setTitleName(menu, titles));
 
                 string boundary = folder.Xml("Boundary.xml", new XElement("Function", new XElement("BoundaryForm", Tips("a=One b=Two"))));
                 XML_BoundaryWord words;
@@ -124,6 +126,7 @@ namespace Diagnosis.Tests
                 Parse_XML_BoundaryWord.parse_XML_BoundaryWord(boundary, out words);
                 Assert.Equal(new[] { "One", "Second" }, new[] { words.Tips["a"], words.Tips["b"] });
                 Assert.Equal(-1, Parse_XML_BoundaryWord.set_XML_UDS_KWP_DTCForm(boundary, new XML_BoundaryWord { Tips = new Dictionary<string, string> { { "a", "One" } } }));
+                DiagSettingFile.WriteKeepsEncryption(folder, boundary, () => Parse_XML_BoundaryWord.set_XML_UDS_KWP_DTCForm(boundary, words));
 
                 string dataView = folder.Xml("DataView.xml", new XElement("DataViewForm", Tips("a=One b=Two")));
                 struct_XML_DataView view;
@@ -132,6 +135,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, parse_XML_DataView.set_XML_DataViewStruct(dataView, view));
                 parse_XML_DataView.parse_XML_DataViewStruct(dataView, out view);
                 Assert.Equal(new[] { "First", "Two" }, new[] { view.DataViewTips["a"], view.DataViewTips["b"] });
+                DiagSettingFile.WriteKeepsEncryption(folder, dataView, () => parse_XML_DataView.set_XML_DataViewStruct(dataView, view));
 
                 string popup = folder.Xml("Popup.xml", new XElement("POPUPForm", Element("Tips", "key=a", "One"), Element("Tips", "key=b", "Two")));
                 struct_XML_Popup tips;
@@ -140,6 +144,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, parse_XML_Popup.set_XML_PopupStruct(popup, tips));
                 parse_XML_Popup.parse_XML_PopupStruct(popup, out tips);
                 Assert.Equal(new[] { "One", "Second" }, new[] { tips.Tips["a"], tips.Tips["b"] });
+                DiagSettingFile.WriteKeepsEncryption(folder, popup, () => parse_XML_Popup.set_XML_PopupStruct(popup, tips));
 
                 XML_UD_Config config;
                 Assert.Equal(0, Parse_XML_UD_Config.parse_XML_Form(folder.Xml("Config.xml", new XElement("Function", new XElement("Configuration",
@@ -293,6 +298,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, ParseInstallation.ModifyInstallation(installation, config));
                 ParseInstallation.ParseInstallationMethod(installation, ref config);
                 Assert.Equal(new[] { "New", "Diag", "new.exe" }, new[] { config.Company, config.ProductName, config.ExecutablFile });
+                DiagSettingFile.WriteKeepsEncryption(folder, installation, () => ParseInstallation.ModifyInstallation(installation, config));
                 Assert.Equal(4, ParseInstallation.ParseInstallationMethod(folder.File("bad.xml", "<Other/>"), ref config));
 
                 PublishDependent dependent = new PublishDependent();

@@ -53,6 +53,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, Parse_XML_1939_NOxCheckForm.set_XML_1939_NOxCheckForm(path, form));
                 Parse_XML_1939_NOxCheckForm.parse_XML_1939_NOxCheckForm(path, out form);
                 Assert.Equal(new[] { "Tailpipe", "Other", "changed" }, new[] { form.Progjects[1].name, form.NOxSensers[0].supplier, form.Tips["T1"] });
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => Parse_XML_1939_NOxCheckForm.set_XML_1939_NOxCheckForm(path, form));
             }
         }
 
@@ -76,6 +77,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, Parse_XML_RepairDataForm.set_XML_RepirDataForm(path, form));
                 Parse_XML_RepairDataForm.parse_XML_RepirDataForm(path, out form);
                 Assert.Equal(new[] { "Body controller", "Harness", "changed" }, new[] { form.Systems[1].Ecu[0].Name, form.Systems[0].Ecu[0].Items[0].Name, form.Tips["T1"] });
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => Parse_XML_RepairDataForm.set_XML_RepirDataForm(path, form));
             }
         }
 
@@ -99,6 +101,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, Parse_XML_RepairDirectForm.set_XML_RepirDataForm(path, form));
                 Parse_XML_RepairDirectForm.parse_XML_RepirDataForm(path, out form);
                 Assert.Equal(new[] { "Black smoke", "tip", "changed" }, new[] { form.Systems[0].Ecu[0].Items[1].Name, form.Tips["T1"], form.Tips["T2"] });
+                DiagSettingFile.WriteKeepsEncryption(folder, path, () => Parse_XML_RepairDirectForm.set_XML_RepirDataForm(path, form));
             }
         }
 
@@ -242,6 +245,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, Parse_XML_EngineDTCDemo.set_XML_EngineDTCDemo(screen, dtcs, dtcDemo));
                 Parse_XML_EngineDTCDemo.parse_XML_EngineDTCDemo(screen, dtcs, out dtcDemo);
                 Assert.Equal(new[] { "Speed", "Engine load" }, dtcDemo.FreezeFrame.Select(f => f.Description));
+                DiagSettingFile.WriteKeepsEncryption(folder, screen, () => Parse_XML_EngineDTCDemo.set_XML_EngineDTCDemo(screen, dtcs, dtcDemo));
 
                 XElement Row(string name) => Element("Table_Local_DataFlow_ECUTemplate", "NAME=" + name + " UNIT=rpm", TextElements("Value=800 Value=900"));
                 string dataFlow = folder.Xml("DataFlow.xml", new XElement("diagsmart", new XElement("Version", Row("Speed"), Row("Idle"))));
@@ -252,6 +256,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, Parse_XML_EngineDataFlowDemo.set_XML_EngineDataFlowDemo(dataFlow, flowDemo));
                 Parse_XML_EngineDataFlowDemo.parse_XML_EngineDataFlowDemo(dataFlow, out flowDemo);
                 Assert.Equal(new[] { "Speed", "Idle speed" }, flowDemo.DataFlow.Select(d => d.NAME));
+                DiagSettingFile.WriteKeepsEncryption(folder, dataFlow, () => Parse_XML_EngineDataFlowDemo.set_XML_EngineDataFlowDemo(dataFlow, flowDemo));
 
                 string info = folder.Xml("Info.xml", new XElement("ECUInfo", new XElement("version", new XElement("Item", TextElements("NAME=VIN Value=LXX")), new XElement("Item", TextElements("NAME=SW Value=1.0")))));
                 XML_EngineInfoDemo infoDemo;
@@ -261,6 +266,7 @@ namespace Diagnosis.Tests
                 Assert.Equal(0, Parse_XML_EngineInfoDemo.set_XML_EngineInfoDemo(info, infoDemo));
                 Parse_XML_EngineInfoDemo.parse_XML_EngineInfoDemo(info, out infoDemo);
                 Assert.Equal(new[] { "VIN", "Software" }, infoDemo.DemoInfo.Select(i => i.name));
+                DiagSettingFile.WriteKeepsEncryption(folder, info, () => Parse_XML_EngineInfoDemo.set_XML_EngineInfoDemo(info, infoDemo));
             }
         }
 

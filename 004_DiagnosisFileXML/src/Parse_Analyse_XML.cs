@@ -104,7 +104,8 @@ namespace  DiagnosisFile_XML
                 XDocument xDoc = new XDocument();
                 // The document is reloaded from disk rather than taken from ParseInfors, so every
                 // element that is not overwritten keeps its current file content.
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc);
+                if (!bok)
                 {
                     xDoc = XDocument.Load(path);
                 }
@@ -154,8 +155,12 @@ namespace  DiagnosisFile_XML
                     ix = ix + 1;
                     ParseInfor.Inforversions.Add(inforVersionitem);
                 }
-                // Saved only after every element was updated. XDocument.Save writes plain XML, so
-                // a file that was read through decryption is stored unencrypted afterwards.
+                // Saved only after every element was updated; a file that was read through
+                // decryption is encrypted again first.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xDoc, ref xDoc))
+                {
+                    return 4;
+                }
                 xDoc.Save(path);
                 return 0;
             }
@@ -267,7 +272,8 @@ namespace  DiagnosisFile_XML
                 ZENLELIX_Parse_DTC ParseDTC = new ZENLELIX_Parse_DTC();
                 ParseDTC.DTCVersions = new List<ZENLELIX_Parse_DTCVersion>();
                 XDocument xDoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc);
+                if (!bok)
                 {
                     xDoc = XDocument.Load(path);
                 }
@@ -354,7 +360,11 @@ namespace  DiagnosisFile_XML
                     ParseDTC.DTCVersions.Add(versionitem);
                     ix = ix + 1;
                 }
-                // Written as plain XML, as in setInfor, and only if every fault code was matched.
+                // Written as in setInfor, and only if every fault code was matched.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xDoc, ref xDoc))
+                {
+                    return 4;
+                }
                 xDoc.Save(path);
                 return 0;
             }
@@ -809,7 +819,8 @@ namespace  DiagnosisFile_XML
             try
             {
                 XDocument xDoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc);
+                if (!bok)
                 {
                     xDoc = XDocument.Load(path);
                 }
@@ -851,7 +862,11 @@ namespace  DiagnosisFile_XML
                     }
 
                 }
-                // Saved as plain XML, as in the other write methods.
+                // Saved as in the other write methods.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xDoc, ref xDoc))
+                {
+                    return 4;
+                }
                 xDoc.Save(path);
                 return 0;
 

@@ -222,7 +222,8 @@ namespace IntellegentDiagnosis
             {
                 //查看是否为加密后的Xml文件，采用不同的读取方式
                 XDocument doc = new XDocument();
-                if (DiagXMLDecrypt.XMLDecrypt(path, ref doc) == false)
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref doc);
+                if (bok == false)
                     doc = XDocument.Load(path);
 
                 XElement element;
@@ -255,8 +256,11 @@ namespace IntellegentDiagnosis
                     item.Value = TileNames.Tips[item.Attribute("key").Value];
                 }
 
-                // Save writes plain XML to the same path, so a file that was read through
-                // XMLDecrypt is replaced by an unencrypted one.
+                // A file that was read through XMLDecrypt is encrypted again before it is saved.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+                {
+                    return -1;
+                }
                 doc.Save(path);
                 return 0;
             }

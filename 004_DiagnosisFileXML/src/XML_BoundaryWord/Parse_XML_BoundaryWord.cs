@@ -61,7 +61,8 @@ namespace DiagnosisFile_XML.XML_BoundaryWord
             try
             {
                 document = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!bok)
                 {
                     document = XDocument.Load(path);
                 }
@@ -73,6 +74,10 @@ namespace DiagnosisFile_XML.XML_BoundaryWord
                 {
                     BoundaryWord.Tips.Add(subitem.Attribute("key").Value.ToString(), subitem.Value);
                     subitem.Value = _BoundaryWord.Tips[subitem.Attribute("key").Value];
+                }
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
+                {
+                    return -1;
                 }
                 document.Save(path);
             }

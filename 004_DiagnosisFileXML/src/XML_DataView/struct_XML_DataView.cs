@@ -44,7 +44,8 @@ namespace DiagnosisFile_XML.XML_DataView
             // This local copy only collects the keys and is never returned.
             struct_XML_DataView DataView = new struct_XML_DataView();
             XDocument document = new XDocument();
-            if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref document))
+            bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref document);
+            if (!bok)
             {
                 document = XDocument.Load(path);
             }
@@ -59,7 +60,11 @@ namespace DiagnosisFile_XML.XML_DataView
                 // throws before anything is saved.
                 node.Value = DataViews.DataViewTips[node.Attribute("key").Value];
             }
-            // The file is saved as plain XML even when it was read from an encrypted file.
+            // A file that was read encrypted is encrypted again before it is saved.
+            if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(document, ref document))
+            {
+                return -1;
+            }
             document.Save(path);
             return 0;
         }

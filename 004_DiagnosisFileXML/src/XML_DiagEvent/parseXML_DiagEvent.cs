@@ -345,7 +345,8 @@ namespace DiagnosisFile_XML.XML_DiagEvent
             structXML_DiagEventSetting structXML_DiagEventSetting = new structXML_DiagEventSetting();
             //解密方式
             document = new XDocument();
-            if (DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref document))
+            bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref document);
+            if (bok)
             { }
             else
                 document = XDocument.Load(path);
@@ -626,8 +627,12 @@ namespace DiagnosisFile_XML.XML_DiagEvent
                 tip.Value = diagEnventSettings.Tips[tip.Attribute("key").Value.ToString()];
             }
             // Saving happens only after every section has been read and every tip replaced.
-            // XDocument.Save writes the in-memory tree as XML text to the same path, whichever way
-            // it was read.
+            // A document read through decryption is encrypted again; when that fails, nothing is
+            // written.
+            if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(document, ref document))
+            {
+                return;
+            }
             document.Save(path);
         }
     }

@@ -280,7 +280,7 @@ namespace DiagnosisFile_XML.XML_ECUCalibration
         /// 日期 :  2017-06-17
         /// 参数 :  @Path:文件路径;Calibrations 标定方案类
         ///         Roles 用角色控制 角色之间用 ; 隔开
-        /// 返回值 :  0
+        /// 返回值 :  0; -1 when a file read encrypted cannot be encrypted again
         /// </summary>
         public virtual int setAnalyseConfig(string Path, Calibrations CalibrationsW)
         {
@@ -288,7 +288,8 @@ namespace DiagnosisFile_XML.XML_ECUCalibration
             List<Calibration_Parameter> Parameters = new List<Calibration_Parameter>();
             Calibrations.CalibrationVersion = new List<Calibration_Version>();
             XDocument xDoc = new XDocument();
-            if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(Path, ref xDoc))
+            bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(Path, ref xDoc);
+            if (!bok)
             {
                 xDoc = XDocument.Load(Path);
             }
@@ -407,9 +408,13 @@ namespace DiagnosisFile_XML.XML_ECUCalibration
                 Calibrations.CalibrationVersion.Add(calibrationversion);
                 i++;
             }
-            // XDocument.Save writes XML text, so the file is stored as plain XML whether it was
-            // read through XMLDecrypt or not. It is only written after the whole tree has been
-            // walked, so an exception anywhere leaves the file untouched.
+            // A file that was read through XMLDecrypt is encrypted again, and -1 is returned when
+            // that fails. It is only written after the whole tree has been walked, so an
+            // exception anywhere leaves the file untouched.
+            if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xDoc, ref xDoc))
+            {
+                return -1;
+            }
             xDoc.Save(Path);
 
             int returns = 0;

@@ -171,8 +171,11 @@ namespace DiagnosisFile_XML.XML_ErrorCode
                 obj.TableErrorCodelst.Add(module);
             }
             // Nothing is written until all four tables have been updated, so an exception leaves
-            // the file untouched. Save writes the document as plain XML, even when it was read
-            // through decryption.
+            // the file untouched. A document read through decryption is encrypted again first.
+            if (bok && !DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+            {
+                return -1;
+            }
             doc.Save(path);
 
             return 0;

@@ -247,7 +247,8 @@ namespace DiagnosisFile_XML.XML_IOTEST
             {
                 XDocument xd = new XDocument();
                 // An encrypted input is still saved with xd.Save, as plain XML.
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xd))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xd);
+                if (!bok)
                 {
                     xd = XDocument.Load(path);
                 }
@@ -438,6 +439,10 @@ namespace DiagnosisFile_XML.XML_IOTEST
                 }
                 // Reached only if every element parsed and mapped; any earlier exception leaves
                 // the file unchanged.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xd, ref xd))
+                {
+                    return -1;
+                }
                 xd.Save(path);
                 return 0;
             }

@@ -108,13 +108,19 @@ namespace DiagnosisFile_XML.XML_Installation
             try
             {
                 XDocument Doc = new XDocument();
-                // The file is loaded as plain XML only, with no decryption attempt as in the
-                // parser.
-                Doc = XDocument.Load(path);
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref Doc);
+                if (!bok)
+                {
+                    Doc = XDocument.Load(path);
+                }
                 XElement root = Doc.Element("Diagsmart");
                 root.Attribute("Company").Value = InstallationConfig.Company;
                 root.Attribute("ProductName").Value = InstallationConfig.ProductName;
                 root.Attribute("ExecutablFile").Value = InstallationConfig.ExecutablFile;
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(Doc, ref Doc))
+                {
+                    return 4;
+                }
                 Doc.Save(path);
                 return 0;
             }

@@ -34,13 +34,15 @@ namespace DiagnosisFile_XML.XML_POPUP
 
         /// <summary>
         /// Overwrites each tip already in the file with the value from Popups under the same key,
-        /// then saves the file as plain XML. Keys found only in Popups are not added.
+        /// then saves the file, encrypted again when it was read through decryption, and returns
+        /// -1 when that encryption fails. Keys found only in Popups are not added.
         /// </summary>
         public static int set_XML_PopupStruct(string path, struct_XML_Popup Popups)
         {
             struct_XML_Popup Popup = new struct_XML_Popup();
             XDocument xmlDoc = new XDocument();
-            if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlDoc))
+            bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlDoc);
+            if (!bok)
             {
                 xmlDoc = XDocument.Load(path);
             }
@@ -56,6 +58,10 @@ namespace DiagnosisFile_XML.XML_POPUP
                 parameter.Value = Popups.Tips[parameter.Attribute("key").Value];
             }
 
+            if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xmlDoc, ref xmlDoc))
+            {
+                return -1;
+            }
             xmlDoc.Save(path);
             int returnCode = 0;//function return code
             return returnCode;

@@ -325,7 +325,8 @@ namespace DiagnosisFile_XML.XML_ServiceTest
         /// <summary>
         /// This rewrites group names and texts, along with condition, output, check and parameter
         /// descriptions, from ParseServiceTestW into the file at Path. All other values are left as
-        /// they are in the file. It returns 0, and failures throw.
+        /// they are in the file. It returns 0, -1 when a file read encrypted cannot be encrypted
+        /// again, and other failures throw.
         /// </summary>
         public virtual int setAnalyseConfig(string Path, ParseServiceTest ParseServiceTestW, List<ServiceTest_Condition> ConditionParasW, List<ServiceTest_Result> ResultParasW, List<ServiceTest_Parameters> ParasW)
         {
@@ -335,7 +336,8 @@ namespace DiagnosisFile_XML.XML_ServiceTest
             XDocument xDocument = new XDocument();
             // The file is opened the same way as in LoadAnalyseConfig, encrypted first and then as
             // plain XML. The edits below are made on this in-memory document.
-            if (!DiagXMLDecrypt.XMLDecrypt(Path, ref xDocument))
+            bool bok = DiagXMLDecrypt.XMLDecrypt(Path, ref xDocument);
+            if (!bok)
             {
                 xDocument = XDocument.Load(Path);
             }
@@ -595,8 +597,12 @@ namespace DiagnosisFile_XML.XML_ServiceTest
                 j++;
             }
             // Saving happens only after every group and item has been walked. An exception
-            // anywhere above leaves the file on disk untouched. XDocument.Save writes the document
-            // as plain XML, so a file that was read encrypted is stored unencrypted from here on.
+            // anywhere above leaves the file on disk untouched. A file that was read encrypted is
+            // encrypted again, and -1 is returned when that fails.
+            if (bok && !DiagXMLDecrypt.XMLEncrypt(xDocument, ref xDocument))
+            {
+                return -1;
+            }
             xDocument.Save(Path);
             int iResult = 0;
             return iResult;

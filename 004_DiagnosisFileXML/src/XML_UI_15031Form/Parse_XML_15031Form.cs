@@ -57,7 +57,8 @@ namespace DiagnosisFile_XML.XML_UI_15031Form
             try
             {
                 XDocument xDoc = new XDocument();//加载文档
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc))//文件解密失败
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc);
+                if (!bok)//文件解密失败
                     xDoc = XDocument.Load(path);//加载可能存在的明文文件
                 //读取文档Function-15031Form子级节点   
                 XElement rootElement = xDoc.Element("Function").Element("_15031Form");
@@ -88,6 +89,10 @@ namespace DiagnosisFile_XML.XML_UI_15031Form
                 {
                     Forms.Tips.Add(i.Attribute("key").Value.ToString(), i.Value);
                     i.Value = _15031Forms.Tips[i.Attribute("key").Value.ToString()];
+                }
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xDoc, ref xDoc))
+                {
+                    return -1;
                 }
                 xDoc.Save(path);
                 

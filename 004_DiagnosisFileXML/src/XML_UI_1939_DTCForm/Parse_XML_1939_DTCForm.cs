@@ -69,7 +69,8 @@ namespace DiagnosisFile_XML.XML_UI_1939_DTCForm
                 XDocument xl = new XDocument();
                 // Same loading rule as parsing: use the decrypted document if possible, otherwise
                 // read the file as plain XML.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xl))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref xl);
+                if (!bok)
                 {
                     xl = XDocument.Load(path);
                 }
@@ -106,7 +107,11 @@ namespace DiagnosisFile_XML.XML_UI_1939_DTCForm
 
                 // Save is reached only after every element was read and replaced; any missing
                 // element or tip aborts before this, leaving the file untouched. The document is
-                // written back as plain XML, even when it was loaded from an encrypted file.
+                // encrypted again when it was loaded from an encrypted file.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(xl, ref xl))
+                {
+                    return -1;
+                }
                 xl.Save(path);
             }
             catch (System.Exception)

@@ -68,7 +68,7 @@ namespace DiagnosisFile_XML.XML_UI_1939_EnginforForm
 
         /// <summary>
         /// Only elements already in the file are overwritten; nothing is added or removed. The file
-        /// is written back as plain XML with Save.
+        /// is written back with Save, encrypted again when it was read through decryption.
         /// </summary>
         public static int set_XML_1939_EnginforForm(string path, XML_1939_EnginforForm _1939Forms)
         {
@@ -76,7 +76,8 @@ namespace DiagnosisFile_XML.XML_UI_1939_EnginforForm
             try
             {
                 XDocument myXDoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref myXDoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref myXDoc);
+                if (!bok)
                 {
                     myXDoc = XDocument.Load(path);
                 }
@@ -118,6 +119,10 @@ namespace DiagnosisFile_XML.XML_UI_1939_EnginforForm
 
                 // The write happens only after every element has been updated, so a failure
                 // earlier in the method leaves the file untouched.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(myXDoc, ref myXDoc))
+                {
+                    return -1;
+                }
                 myXDoc.Save(path);
 
             }

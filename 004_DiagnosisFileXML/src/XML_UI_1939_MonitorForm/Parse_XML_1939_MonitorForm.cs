@@ -67,8 +67,8 @@ namespace DiagnosisFile_XML.XML_UI_1939_MonitorForm
 
 
         /// <summary>
-        /// Replaces the texts of elements that already exist and saves the document as plain XML;
-        /// no elements are created.
+        /// Replaces the texts of elements that already exist and saves the document in the form
+        /// it was read in; no elements are created.
         /// </summary>
         public static int set_XML_1939_MonitorForm(string path, XML_1939_MonitorForm _1939Forms)
         {
@@ -76,7 +76,8 @@ namespace DiagnosisFile_XML.XML_UI_1939_MonitorForm
             try
             {
                 XDocument myXDoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref myXDoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref myXDoc);
+                if (!bok)
                 {
                     myXDoc = XDocument.Load(path);
                 }
@@ -122,6 +123,10 @@ namespace DiagnosisFile_XML.XML_UI_1939_MonitorForm
                 }
 
                 // Save runs only when every step before it succeeded.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(myXDoc, ref myXDoc))
+                {
+                    return -1;
+                }
                 myXDoc.Save(path);
 
             }

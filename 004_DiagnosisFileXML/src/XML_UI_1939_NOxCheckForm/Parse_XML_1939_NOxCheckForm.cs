@@ -107,7 +107,8 @@ namespace DiagnosisFile_XML.XML_UI_1939_NOxCheckForm
             try
             {
                 XDocument myXDoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref myXDoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref myXDoc);
+                if (!bok)
                 {
                     myXDoc = XDocument.Load(path);
                 }
@@ -204,6 +205,10 @@ namespace DiagnosisFile_XML.XML_UI_1939_NOxCheckForm
                     _NOxCheckForm.NOxSensers.Add(pro);
                 }
 
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(myXDoc, ref myXDoc))
+                {
+                    return -1;
+                }
                 myXDoc.Save(path);
 
             }

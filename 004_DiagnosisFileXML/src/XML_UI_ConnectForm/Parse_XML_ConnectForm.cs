@@ -77,7 +77,8 @@ namespace DiagnosisFile_XML.XML_UI_ConnectForm
             {
                 XDocument doc = new XDocument();//需要编码
                 //先判断是否是加密的XML
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref doc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref doc);
+                if (!bok)
                 {
                     doc = XDocument.Load(path);
                 }
@@ -121,6 +122,10 @@ namespace DiagnosisFile_XML.XML_UI_ConnectForm
                 }
                 // Saving happens only after every element was updated, so a failure above leaves
                 // the file as it was.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+                {
+                    return -1;
+                }
                 doc.Save(path);
                 return 0;
             }

@@ -81,7 +81,8 @@ namespace DiagnosisFile_XML.XML_UI_EMASQueryIniReleaseHis
             try
             {
                 XDocument doc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref doc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref doc);
+                if (!bok)
                 {
                     doc = XDocument.Load(path);
                 }
@@ -136,6 +137,10 @@ namespace DiagnosisFile_XML.XML_UI_EMASQueryIniReleaseHis
                 // Saving happens only after every element and tip has been replaced, so any
                 // failure above leaves the file on disk unchanged. The in-memory document is
                 // written back to the same path.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+                {
+                    return -1;
+                }
                 doc.Save(path);
             }
             catch (Exception)

@@ -79,7 +79,8 @@ namespace DiagnosisFile_XML.XML_UI_InstructionForm
             try
             {
                 XDocument document = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!bok)
                 {
                     document = XDocument.Load(path);
                 }
@@ -103,7 +104,11 @@ namespace DiagnosisFile_XML.XML_UI_InstructionForm
                     item.Value = InstructionForms.Tips[item.Attribute("key").Value.ToString()];
                 }
 
-                // Written back as plain XML text to the same path.
+                // Written back to the same path, encrypted again when it was read so.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
+                {
+                    return -1;
+                }
                 document.Save(path);
             }
             catch (Exception)

@@ -73,9 +73,9 @@ namespace DiagnosisFile_XML.XML_UI_PasswordRecovery
             try
             {
                 XDocument xmlfile = new XDocument();
-                // Loaded the same way as in the parse. Save below writes plain XML whichever way
-                // the file was read.
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile))
+                // Loaded the same way as in the parse, and saved below in the form it was read in.
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile);
+                if (!bok)
                 {
                     xmlfile = XDocument.Load(path);
                 }
@@ -120,6 +120,10 @@ namespace DiagnosisFile_XML.XML_UI_PasswordRecovery
                 }
                 // Reached only after every element and tip was updated, so any exception above
                 // leaves the file on disk unchanged.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xmlfile, ref xmlfile))
+                {
+                    return -1;
+                }
                 xmlfile.Save(path);
             }
             catch (Exception)

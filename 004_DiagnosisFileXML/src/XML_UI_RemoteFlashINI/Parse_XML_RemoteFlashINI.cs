@@ -63,7 +63,8 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
             try
             {
                 XDocument xmlfile = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xmlfile);
+                if (!bok)
                 {
                     xmlfile = XDocument.Load(path);
                 }
@@ -91,7 +92,11 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
                     // KeyNotFoundException skips the save and -1 is returned.
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value];
                 }
-                // Written only after all updates succeed. XDocument.Save writes plain XML.
+                // Written only after all updates succeed, encrypted again when it was read so.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xmlfile, ref xmlfile))
+                {
+                    return -1;
+                }
                 xmlfile.Save(path);
             }
             catch (Exception)

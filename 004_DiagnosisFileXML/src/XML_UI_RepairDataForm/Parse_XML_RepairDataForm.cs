@@ -103,7 +103,8 @@ namespace DiagnosisFile_XML.XML_UI_RepairDataForm
             try
             {
                 XDocument xdoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -174,6 +175,10 @@ namespace DiagnosisFile_XML.XML_UI_RepairDataForm
                     temtip.Value = repairdocForms.Tips[temtip.Attribute("key").Value.ToString()];
                 }
                 // Saving comes last, so any failure above leaves the file unchanged.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
 
 

@@ -98,7 +98,8 @@ namespace DiagnosisFile_XML.XML_UI_RepairDirectForm
             try
             {
                 XDocument xdoc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -176,8 +177,12 @@ namespace DiagnosisFile_XML.XML_UI_RepairDirectForm
                     repairdocForm.Tips.Add(element.Attribute("key").Value.ToString(), element.Value);
                     element.Value = repairdocForms.Tips[element.Attribute("key").Value.ToString()];
                 }
-                // Saving comes last, so any earlier error leaves the file on disk untouched. Save
-                // writes the document as plain XML text over path.
+                // Saving comes last, so any earlier error leaves the file on disk untouched. A
+                // document read through decryption is encrypted again first.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
             }
             catch (Exception)

@@ -80,7 +80,8 @@ namespace DiagnosisFile_XML.XML_UI_RepairGuidForm
             try
             {
                 XDocument document = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!bok)
                 {
                     document = XDocument.Load(path);
                 }
@@ -126,7 +127,11 @@ namespace DiagnosisFile_XML.XML_UI_RepairGuidForm
                     item.Value = repairdocForms.Tips[item.Attribute("key").Value];
                 }
                 // This is reached only after every write succeeded. The document is written back
-                // as plain XML text to the same path.
+                // to the same path, encrypted again when it was read through decryption.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
+                {
+                    return -1;
+                }
                 document.Save(path);
             }
             catch (Exception)

@@ -53,7 +53,8 @@ namespace DiagnosisFile_XML.XML_UI_SplashScreen
             try
             {
                 XDocument xdoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -73,6 +74,10 @@ namespace DiagnosisFile_XML.XML_UI_SplashScreen
 
                 // Only reached after all five values are written, so a missing element leaves the
                 // file untouched.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
 
                 return 0;

@@ -79,7 +79,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_CalForm
             try
             {
                 XDocument myDoc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref myDoc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref myDoc);
+                if (!bok)
                 {
                     myDoc = XDocument.Load(path);
                 }
@@ -126,7 +127,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_CalForm
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value];
                 }
                 // Nothing reaches disk before this call, so any earlier failure leaves the file
-                // unchanged. Save writes plain XML no matter how the file was read.
+                // unchanged. A file that was read through decryption is encrypted again first.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(myDoc, ref myDoc))
+                {
+                    return -1;
+                }
                 myDoc.Save(path);
                 return 0;
             }

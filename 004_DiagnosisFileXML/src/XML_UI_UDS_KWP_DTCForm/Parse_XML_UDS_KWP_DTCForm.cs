@@ -135,9 +135,9 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm
             try
             {
                 XDocument xdoc = new XDocument();
-                // A decrypted document is saved back with xdoc.Save, which writes plain XML, so
-                // the file stays readable through the Load fallback.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                // A decrypted document is encrypted again before it is saved back.
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -225,6 +225,10 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_DTCForm
 
                 // The file is written only at the end, so any failure above leaves it unchanged on
                 // disk.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
             }
             catch (Exception except)

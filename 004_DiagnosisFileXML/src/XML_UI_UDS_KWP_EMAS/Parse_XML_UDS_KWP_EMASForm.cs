@@ -123,7 +123,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EMAS
                 XDocument xDoc = new XDocument();
                 // The same decrypt-or-plain load is used as in the reader, so both methods accept
                 // the same files.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xDoc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref xDoc);
+                if (!bok)
                 {
                     xDoc = XDocument.Load(path);
                 }
@@ -284,8 +285,12 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EMAS
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value.ToString()];
                 }
                 // Save runs only after every element and tip has been updated without error, so
-                // the file is written either fully updated or not at all. XDocument.Save writes
-                // the document as plain XML to the given path, whatever form it was read in.
+                // the file is written either fully updated or not at all, in the form it was read
+                // in.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(xDoc, ref xDoc))
+                {
+                    return -1;
+                }
                 xDoc.Save(path);
             }
             catch (Exception)

@@ -84,7 +84,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EnginforForm
             try
             {
                 XDocument xdoc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -125,7 +126,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_EnginforForm
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value.ToString()];
                 }
 
-                // The document is saved as plain XML even if it was read from an encrypted file.
+                // A document read from an encrypted file is encrypted again before it is saved.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
             }
             catch (Exception except)

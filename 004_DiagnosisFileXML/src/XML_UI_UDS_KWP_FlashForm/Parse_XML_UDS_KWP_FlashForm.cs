@@ -84,7 +84,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_FlashForm
             try
             {
                 XDocument document = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!bok)
                 {
                     document = XDocument.Load(path);
                 }
@@ -135,7 +136,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_FlashForm
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value.ToString()];
                 }
                 // This is reached only after every write succeeded. The document is written back
-                // as plain XML text to the same path.
+                // to the same path, encrypted again when it was read through decryption.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
+                {
+                    return -1;
+                }
                 document.Save(path);
             }
             catch (Exception)

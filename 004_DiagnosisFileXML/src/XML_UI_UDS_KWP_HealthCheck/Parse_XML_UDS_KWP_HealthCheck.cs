@@ -71,7 +71,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_HealthCheck
             try
             {
                 XDocument xdocument = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdocument))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdocument);
+                if (!bok)
                 {
                     xdocument = XDocument.Load(path);
                 }
@@ -96,8 +97,12 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_HealthCheck
                     // written.
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value];
                 }
-                // The document is saved as plain XML to the same path. A file that was read
-                // through decryption is therefore overwritten with unencrypted text.
+                // The document is saved to the same path, encrypted again when it was read
+                // through decryption.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdocument, ref xdocument))
+                {
+                    return -1;
+                }
                 xdocument.Save(path);
             }
             catch (Exception)

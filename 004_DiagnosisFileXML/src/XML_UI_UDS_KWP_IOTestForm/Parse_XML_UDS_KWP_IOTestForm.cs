@@ -68,7 +68,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_IOTestForm
             try
             {
                 XDocument xdocument = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdocument))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdocument);
+                if (!bok)
                 {
                     xdocument = XDocument.Load(path);
                 }
@@ -90,7 +91,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_IOTestForm
                     // indexer throws before the save and the file stays as it was.
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value];
                 }
-                // The document is saved unencrypted to the same path as it was read from.
+                // The document is saved to the same path, in the form it was read in.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdocument, ref xdocument))
+                {
+                    return -1;
+                }
                 xdocument.Save(path);
             }
             catch (Exception)

@@ -87,7 +87,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MonitorForm
             {
                 doc = new XDocument();
                 // Same decrypt-then-plain fallback as the loader.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref doc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref doc);
+                if (!bok)
                 {
                     doc = XDocument.Load(path);
                 }
@@ -143,8 +144,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MonitorForm
                     // ignored.
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value.ToString()];
                 }
-                // Saves through XDocument.Save, so a file that was read encrypted is written back
-                // as plain XML.
+                // A file that was read encrypted is encrypted again before it is saved.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+                {
+                    return -1;
+                }
                 doc.Save(path);
             }
             catch (Exception)

@@ -105,7 +105,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MultiMonitor
                 XDocument xdoc = new XDocument();
 
                 //1.初始化xml文档和根节点
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     //2.加载Xml文档
                     xdoc = XDocument.Load(path);
@@ -182,8 +183,12 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MultiMonitor
                     ele_item.Value =_UDS_KWPForms.Tips[ele_item.Attribute("key").Value.ToString()];
                 }
 
-                // The document is saved back to the same path as plain XML. A file that was
-                // decrypted on load is therefore written without encryption.
+                // The document is saved back to the same path, encrypted again when it was
+                // decrypted on load.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
             }
             catch (Exception)

@@ -75,7 +75,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MultiMonitorExport
             try
             {
                 doc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref doc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref doc);
+                if (!bok)
                 {
                     doc = XDocument.Load(path);
                 }
@@ -118,8 +119,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_MultiMonitorExport
                     _UDS_KWPFormsOld.Tips.Add(ee.Attribute("key").Value.ToString(), ee.Value);
                     ee.Value = _UDS_KWPForms.Tips[ee.Attribute("key").Value.ToString()];
                 }
-                // Saves through XDocument.Save, so a file read encrypted is written back as plain
-                // XML.
+                // A file read encrypted is encrypted again before it is saved.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+                {
+                    return -1;
+                }
                 doc.Save(path);
             }
             catch (Exception)

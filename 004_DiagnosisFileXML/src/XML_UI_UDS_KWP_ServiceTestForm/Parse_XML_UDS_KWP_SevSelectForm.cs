@@ -71,7 +71,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_ServiceTestForm
 
 
                 //1.初始化xml文档和根节点
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     //2.加载Xml文档
                     xdoc = XDocument.Load(path);
@@ -93,7 +94,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_ServiceTestForm
                     xmle_item.Value = _UDS_KWPForms.Tips[xmle_item.Attribute("key").Value];
                 }
 
-                // This saves the file unencrypted to the same path, whatever form it was read in.
+                // This saves the file to the same path in the form it was read in.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
             }
             catch (Exception)

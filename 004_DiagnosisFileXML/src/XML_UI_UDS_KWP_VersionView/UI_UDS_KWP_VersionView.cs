@@ -66,7 +66,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_VersionView
             try
             {
                 XDocument document = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!bok)
                 {
                     document = XDocument.Load(path);
                 }
@@ -97,7 +98,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_VersionView
 
 
                 // Runs only after every element has been updated, so a failure anywhere earlier
-                // leaves the file untouched. XDocument.Save writes the in-memory tree as XML text.
+                // leaves the file untouched. A tree read through decryption is encrypted again.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
+                {
+                    return -1;
+                }
                 document.Save(path);
             }
             catch (Exception )

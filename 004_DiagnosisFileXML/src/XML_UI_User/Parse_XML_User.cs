@@ -98,7 +98,8 @@ namespace DiagnosisFile_XML.XML_UI_User
                 XDocument document = new XDocument();
                 // The file is read the same way as in parse_XML_User, so the edit works on either
                 // form.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!bok)
                 {
                     document = XDocument.Load(path);
                 }
@@ -187,6 +188,10 @@ namespace DiagnosisFile_XML.XML_UI_User
                 }
                 // Reached only when every element and tip has been assigned. The document is then
                 // written to the path it was read from.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
+                {
+                    return -1;
+                }
                 document.Save(path);
             }
             catch (Exception )

@@ -76,7 +76,8 @@ namespace DiagnosisFile_XML.XML_UI_UserRegister
                 XDocument document = new XDocument();
                 // The file is opened the same way as in the parse method, so either form can be
                 // edited.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!bok)
                 {
                     document = XDocument.Load(path);
                 }
@@ -125,8 +126,12 @@ namespace DiagnosisFile_XML.XML_UI_UserRegister
                     // same file satisfies this.
                     item.Value = users.Tips[item.Attribute("key").Value.ToString()];
                 }
-                // Nothing reaches disk unless every earlier assignment succeeded. XDocument.Save
-                // writes plain XML to path.
+                // Nothing reaches disk unless every earlier assignment succeeded. A file read
+                // through decryption is encrypted again first.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
+                {
+                    return -1;
+                }
                 document.Save(path);
             }
             catch (Exception )

@@ -72,7 +72,8 @@ namespace DiagnosisFile_XML.XML_UI_WIFIChooseForm
             {
                 XDocument doc = new XDocument();//需要编码
                 //先判断是否是加密的XML
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref doc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref doc);
+                if (!bok)
                 {
                     doc = XDocument.Load(path);
                 }
@@ -109,6 +110,10 @@ namespace DiagnosisFile_XML.XML_UI_WIFIChooseForm
                     // Every tip key in the file must be present in ConnectForms.Tips. Keys that
                     // exist only there are not added to the file.
                     qq.Value = ConnectForms.Tips[qq.Attribute("key").Value.ToString()];
+                }
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(doc, ref doc))
+                {
+                    return -1;
                 }
                 doc.Save(path);
                 return 0;

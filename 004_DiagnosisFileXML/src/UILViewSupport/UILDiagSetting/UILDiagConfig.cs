@@ -27,6 +27,11 @@ namespace UILViewSupport.UILDiagSetting
         private XDocument document;
 
         /// <summary>
+        /// Whether document was read through decryption, so that it is saved encrypted again
+        /// </summary>
+        private bool encrypted;
+
+        /// <summary>
         /// Initialize UIL诊断设置
         /// </summary>
         /// <param name="path"></param>
@@ -68,7 +73,8 @@ namespace UILViewSupport.UILDiagSetting
                 document = new XDocument();
                 // The file is first tried as encrypted; when decryption reports failure, it is
                 // loaded as plain XML from the same path.
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref document))
+                encrypted = DiagXMLDecrypt.XMLDecrypt(path, ref document);
+                if (!encrypted)
                 {
                     document = XDocument.Load(path);
                 }
@@ -564,7 +570,12 @@ namespace UILViewSupport.UILDiagSetting
                 }
                 // The file is written only after every group, controller and function has been
                 // walked; any exception before this point leaves the file on disk unchanged.
-                document.Save(Path);
+                XDocument saved = document;
+                if (encrypted && !DiagXMLDecrypt.XMLEncrypt(document, ref saved))
+                {
+                    return -1;
+                }
+                saved.Save(Path);
                 return 0;
             }
             catch (Exception ex)

@@ -114,7 +114,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.DTC
             {
                 //先解密，再解析
                 var xdoc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -179,9 +180,12 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.DTC
                     }
                 }
 
-                // The document is saved as plain XML to the same path, so a file that was
-                // encrypted is overwritten unencrypted. Save runs only when every step above
-                // succeeded.
+                // The document is saved to the same path, encrypted again when it was read so.
+                // Save runs only when every step above succeeded.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
             }
             catch (Exception)

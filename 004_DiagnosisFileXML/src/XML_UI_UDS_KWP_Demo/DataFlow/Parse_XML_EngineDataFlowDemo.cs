@@ -83,7 +83,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.DataFlow
             try
             {
                 XDocument xDoc = new XDocument();
-                if (!DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc))
+                bool bok = DiagEncrypt.DiagXMLDecrypt.XMLDecrypt(path, ref xDoc);
+                if (!bok)
                 {
                     xDoc = XDocument.Load(path);//加载XML文件
                 }
@@ -113,6 +114,10 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.DataFlow
                     }
                 }
                 // The file is written back even when it has no items.
+                if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xDoc, ref xDoc))
+                {
+                    return -1;
+                }
                 xDoc.Save(path);//保存XML文件
 
             }

@@ -59,7 +59,8 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.EngineInfo
             {
                 //先解密，再解析
                 var xdoc = new XDocument();
-                if (!DiagXMLDecrypt.XMLDecrypt(path, ref xdoc))
+                bool bok = DiagXMLDecrypt.XMLDecrypt(path, ref xdoc);
+                if (!bok)
                 {
                     xdoc = XDocument.Load(path);
                 }
@@ -75,7 +76,11 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.EngineInfo
                     index++;
                     _EngineInfoDemo.DemoInfo.Add(demo);
                 }
-                // Saves as plain XML to the original path, even when it was loaded decrypted.
+                // Saves to the original path, encrypted again when it was loaded decrypted.
+                if (bok && !DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
+                {
+                    return -1;
+                }
                 xdoc.Save(path);
             }
             catch (Exception)
