@@ -210,8 +210,8 @@ namespace Diagnosis.Tests
             {
                 AnalyseXml header;
                 Assert.Equal(0, Parse_XML_RemoteFlashINI.parse_AnalyseXML_UDS_KWP_RemoteFlashINI(folder.Xml("Analyse.xml",
-                    new XElement("diagsmart", Element("Version", "version=V1 Length=1024 FLAG=F195 ECUType=EDC17 flagType=ID ConvertMethod=ASCII ENDIAN=BIG"))), out header));
-                Assert.Equal(new[] { "V1", "1024", "EDC17", "ID", "BIG" }, new[] { header.Version, header.Length, header.ECUType, header.FLAGType, header.ENDIAN });
+                    new XElement("diagsmart", Element("Version", "version=V1 Length=1024 FLAG=F195 ECUType=EDC17 flagType=ID ConvertMethod=ASCII ENDIAN=BIG ENDIAN4FLAG=LITTLE"))), out header));
+                Assert.Equal(new[] { "V1", "1024", "EDC17", "ID", "BIG", "LITTLE" }, new[] { header.Version, header.Length, header.ECUType, header.FLAGType, header.ENDIAN, header.ENDIANFlag });
             }
         }
 

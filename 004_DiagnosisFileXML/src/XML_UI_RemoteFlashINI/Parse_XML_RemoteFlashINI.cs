@@ -110,7 +110,7 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
         public static int parse_AnalyseXML_UDS_KWP_RemoteFlashINI(string path, out AnalyseXml _UDS_KWPForm)
         {
             // Reads the header of a flash data file from the attributes of diagsmart/Version.
-            // Every attribute read must be present, or -1 is returned.
+            // Every attribute read must be present, or -1 is returned; ENDIAN4FLAG is optional.
             _UDS_KWPForm = new AnalyseXml();
 
             try
@@ -132,6 +132,10 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
                 _UDS_KWPForm.FLAGType = xml.Attribute("flagType").Value.ToString();
                 _UDS_KWPForm.ConvertMethod = xml.Attribute("ConvertMethod").Value.ToString();
                 _UDS_KWPForm.ENDIAN = xml.Attribute("ENDIAN").Value.ToString();
+                if (xml.Attribute("ENDIAN4FLAG") != null)
+                {
+                    _UDS_KWPForm.ENDIANFlag = xml.Attribute("ENDIAN4FLAG").Value.ToString();
+                }
 
             }
             catch (Exception)
