@@ -104,7 +104,7 @@ namespace DiagnosisFile_XML.XML_UI_InstructionForm
                     item.Value = InstructionForms.Tips[item.Attribute("key").Value.ToString()];
                 }
 
-                // Written back to the same path, encrypted again when it was read so.
+                // Written back to the same path, encrypted when it was read encrypted.
                 if (bok && !DiagXMLDecrypt.XMLEncrypt(document, ref document))
                 {
                     return -1;

@@ -92,7 +92,7 @@ namespace DiagnosisFile_XML.XML_UI_RemoteFlashINI
                     // KeyNotFoundException skips the save and -1 is returned.
                     item.Value = _UDS_KWPForms.Tips[item.Attribute("key").Value];
                 }
-                // Written only after all updates succeed, encrypted again when it was read so.
+                // Written only after all updates succeed, encrypted when it was read encrypted.
                 if (bok && !DiagEncrypt.DiagXMLDecrypt.XMLEncrypt(xmlfile, ref xmlfile))
                 {
                     return -1;

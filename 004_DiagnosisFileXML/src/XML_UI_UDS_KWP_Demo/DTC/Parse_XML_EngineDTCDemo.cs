@@ -180,7 +180,7 @@ namespace DiagnosisFile_XML.XML_UI_UDS_KWP_Demo.DTC
                     }
                 }
 
-                // The document is saved to the same path, encrypted again when it was read so.
+                // The document is saved to the same path, encrypted when it was read encrypted.
                 // Save runs only when every step above succeeded.
                 if (bok && !DiagXMLDecrypt.XMLEncrypt(xdoc, ref xdoc))
                 {
